@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Ixvonix.ComponentModel;
 using Ixvonix.Common;
-using Ixvonix.UI;
 using Ixvonix.Client.PresentationService;
 
 
@@ -571,10 +569,9 @@ namespace Ixvonix.Client.AppPages_HY
             dr[0]["hgj"] = 16;
             dr[0]["ch"] = mtb_ch.Text.Trim();
             dr[0]["cz"] = mtb_cz.Text.Trim();
-            // The ticket totals are read from grid row 0, the first goods line, not from the
-            // totals row 5.
-            dr[0]["hjjs"] = dataGridView1.Rows[0].Cells[5].Value.ToString();
-            dr[0]["hjzl"] = dataGridView1.Rows[0].Cells[6].Value.ToString();
+            // The ticket totals are read from the totals row 5.
+            dr[0]["hjjs"] = dataGridView1.Rows[5].Cells[5].Value.ToString();
+            dr[0]["hjzl"] = dataGridView1.Rows[5].Cells[6].Value.ToString();
             dr[0]["zyr"] = Srv.OnlineUser.UserName;
             dr[0]["zyrq"] = mtb_zyrq.Text;
             dr[0]["bz"] = mtb_hcbz.Text.Trim();
@@ -1298,10 +1295,10 @@ namespace Ixvonix.Client.AppPages_HY
             dgv_yd.Columns["SRHZ"].Visible = true;
             dgv_yd.Columns["FRHZ"].Visible = true;
             dgv_yd.Columns["HPH"].HeaderText = "运输号";
-            dgv_yd.Columns["dzm"].HeaderText = "到站";
-            dgv_yd.Columns["pm"].HeaderText = "品名";
-            dgv_yd.Columns["hjjs"].HeaderText = "件数";
-            dgv_yd.Columns["hjzl"].HeaderText = "重量";
+            dgv_yd.Columns["DZM"].HeaderText = "到站";
+            dgv_yd.Columns["PM"].HeaderText = "品名";
+            dgv_yd.Columns["HJJS"].HeaderText = "件数";
+            dgv_yd.Columns["HJZL"].HeaderText = "重量";
             dgv_yd.Columns["SRHZ"].HeaderText = "收货人";
             dgv_yd.Columns["FRHZ"].HeaderText = "发货人";
             dgv_yd.Columns["HPH"].DisplayIndex = 1;
@@ -1311,13 +1308,13 @@ namespace Ixvonix.Client.AppPages_HY
             dgv_yd.Columns["HJZL"].DisplayIndex = 5;
             dgv_yd.Columns["SRHZ"].DisplayIndex = 6;
             dgv_yd.Columns["FRHZ"].DisplayIndex = 7;
-            dgv_yd.Columns["hph"].Width = 100;
-            dgv_yd.Columns["dzm"].Width = 60;
-            dgv_yd.Columns["pm"].Width = 80;
-            dgv_yd.Columns["hjjs"].Width = 60;
-            dgv_yd.Columns["hjzl"].Width = 60;
-            dgv_yd.Columns["srhz"].Width = 70;
-            dgv_yd.Columns["frhz"].Width = 70;
+            dgv_yd.Columns["HPH"].Width = 100;
+            dgv_yd.Columns["DZM"].Width = 60;
+            dgv_yd.Columns["PM"].Width = 80;
+            dgv_yd.Columns["HJJS"].Width = 60;
+            dgv_yd.Columns["HJZL"].Width = 60;
+            dgv_yd.Columns["SRHZ"].Width = 70;
+            dgv_yd.Columns["FRHZ"].Width = 70;
         }
 
         /// <summary>

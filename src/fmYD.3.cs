@@ -7,15 +7,9 @@ using System.Windows.Forms;
 
 using Ixvonix.Common;
 using Ixvonix.Client.PresentationService;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Base;
 
-using DevExpress.XtraPrinting;
-using DevExpress.XtraEditors;
 using System.Drawing.Imaging;
 using Ixvonix.Client.AppPages_HD;
-using Ixvonix.Mis.Pub;
 
 namespace Ixvonix.Client.AppPages_HY
 {

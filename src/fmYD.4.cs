@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Ixvonix.Common;
 using Ixvonix.Client.PresentationService;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraEditors.Repository;
 namespace Ixvonix.Client.AppPages_HY
 {
     public partial class fmYD : Form

@@ -5,10 +5,7 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using Ixvonix.Common;
 using Ixvonix.Client.PresentationService;
-using Ixvonix.IxvonixWindow;
-using Ixvonix.Entity.SI;
 using System.Data;
-using Ixvonix.Client.AppControls;
 using Ixvonix.Client.AppPages_HD;
 
 namespace Ixvonix.Client.AppPages_HY

@@ -1,13 +1,12 @@
 using System;
 using System.Windows.Forms;
-using Ixvonix.AppControls; using Ixvonix.Common; using Ixvonix.PresentationService;
+using Ixvonix.Common;
 
 using System.Data.SqlClient;
 
 using System.Drawing;
 using System.Drawing.Printing;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;namespace Ixvonix.Client.AppPages_HY
+namespace Ixvonix.Client.AppPages_HY
 {
     public partial class fmYD : Form
     {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using Ixvonix.Client.PresentationService;
 using Ixvonix.Common;
 

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.Utils;
 using Ixvonix.Common;
 using Ixvonix.Client.PresentationService;
 

@@ -3,14 +3,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
-using DevExpress.XtraTab;
 
-using Ixvonix.PresentationService;
-using Ixvonix.AppControls;
-using Ixvonix.IxvonixData;
-using Ixvonix.PhysicalDAL;
-using Ixvonix.LogicalDAL;
-using Ixvonix.AppPages_HD;
 
 namespace Ixvonix.Client.AppPages_HY
 {

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using Ixvonix;
 using Ixvonix.Common;
 
-using Ixvonix.ReportRuntime;
-using Ixvonix.Client.Appcontrols;
 
 namespace Ixvonix.Client.AppPages_HY 
 {

@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+namespace Ixvonix.Client.AppPages_HY
+{
+    static class Program
+    {
+        /// <summary>
+        /// Does the shell's part: runs the page named by the first argument (Form1, CYB, fmYD, fmYD1).
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            string page = args.Length > 0 ? args[0] : "Form1";
+            if (page == "CYB") Application.Run(new CYB());
+            else Application.Run(new Form1());
+        }
+    }
+}
