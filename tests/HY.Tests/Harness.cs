@@ -94,6 +94,13 @@ namespace HY.Tests
             Call(form, method, null, new KeyEventArgs(key));
         }
 
+        /// <summary>The text the page's toolTip1 shows now.</summary>
+        public static string Tip(object form)
+        {
+            var tip = Field<ToolTip>(form, "toolTip1");
+            return ((Control)typeof(ToolTip).GetField("tooltip_window", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tip)).Text;
+        }
+
         public static void Pump()
         {
             for (int i = 0; i < 5; i++) Application.DoEvents();
