@@ -74,9 +74,9 @@ namespace Ixvonix.Client.AppPages_HY
                 dgvGrid.Rows[5].Cells[4].Value = zlHj;
                 dgvGrid.Update();
 
-                string hph = " ";
-                // The header row edited here is the one whose hph equals a single space, and only
-                // that row receives the field edits below.
+                string hph = lbYSHM.Text;
+                // The header row edited here is the one whose hph is the shown transport number, and
+                // only that row receives the field edits below.
                 DataRow[] tyRow = dtZYPK.Select("hph='" + hph + "'");
                 if (tyRow.Length > 0)
                 {
@@ -370,9 +370,9 @@ namespace Ixvonix.Client.AppPages_HY
                         }
                     }
                 }
-                // The whole dtZYPK table is sent. On success the form reloads the waybill and
-                // goods lines for hpid from the server.
-                Result result = Srv.bcf.Save("Tjhqj", Srv.OnlineUser.StationCode, "", dtZYPK);
+                // The whole dtZYPK table is sent with the edited goods lines. On success the form
+                // reloads the waybill and goods lines for hpid from the server.
+                Result result = Srv.bcf.Save("Tjhqj", Srv.OnlineUser.StationCode, "", dtZYPK, dtPMZK);
                 if (result.Status)
                 {
                     MessageBox.Show("修改数据成功", "成功", System.Windows.Forms.MessageBoxButtons.OK,
@@ -619,6 +619,7 @@ namespace Ixvonix.Client.AppPages_HY
 
                 //创建货物监控记录数据表
                 dtHGJK.Clear();
+                DataTable pmzks = pmzk.Clone();
                 // nudZS sets how many waybills are created from one form. Each pass asks the
                 // server for a fresh hpid and imports a copy of the same header row under that id.
                 int dtc = Convert.ToInt32(nudZS.Value.ToString());
@@ -633,11 +634,12 @@ namespace Ixvonix.Client.AppPages_HY
                     int k = 0;
                     foreach (DataRow pmr in pmzk.Rows)
                     {
-                        // The goods-line keys are rewritten on every pass, so pmzk ends up
-                        // carrying the last pass's hpid. For example, hpid "57" gives line keys
-                        // "57571" and "57572".
+                        // The goods-line keys are rewritten on every pass, and each pass's copy
+                        // is kept in pmzks. For example, hpid "57" gives line keys "57571" and
+                        // "57572".
                         pmr["PK"] = hpid + hpid + (k + 1);
                         pmr["HPID"] = hpid;
+                        pmzks.ImportRow(pmr);
                         k++;
                     }
                     //创建货物监控记录表row
@@ -656,8 +658,8 @@ namespace Ixvonix.Client.AppPages_HY
                     dtHGJK.Rows.Add(newRow1);
                 }
                 // GetChanges sends only the rows added or changed since the last AcceptChanges,
-                // which here are the newly imported headers.
-                Result result = Srv.bcf.Save("yh5Mgr", zmlm, "", pmzk, dtZYPK.GetChanges());
+                // which here are the newly imported headers, with their goods lines and stage-11 records.
+                Result result = Srv.bcf.Save("yh5Mgr", zmlm, "", pmzks, dtZYPK.GetChanges(), dtHGJK);
                 if (!result.Status)
                 {
                     MessageBox.Show("上报数据失败\r\n" + result.Text, "失败", System.Windows.Forms

@@ -421,6 +421,27 @@ namespace Ixvonix.Client.AppPages_HY
 
         private void cbxJHH_KeyUp(object sender, KeyEventArgs e)
         {
+            // Lists the period's plan numbers that contain the typed text, under the box.
+            this.lbxJHH.Left = splitContainer1.Location.X + this.cbxJHH.Location.X;
+            this.lbxJHH.Top = splitContainer1.Location.Y + this.cbxJHH.Location.Y + this.cbxJHH.Height - 1;
+            this.lbxJHH.Items.Clear();
+            if (this.cbxJHH.Text != null && !this.cbxJHH.Text.Trim().Equals(""))
+            {
+                DataRow[] rs = dtFMOS.Select("QSRQ like '" + zQJRQ.Substring(1, 6) + "%'");
+                foreach (DataRow dr in rs)
+                {
+                    if (dr["PZYCFH"].ToString().Contains(this.cbxJHH.Text))
+                    {
+                        this.lbxJHH.Items.Add(dr["PZYCFH"]);
+                    }
+                }
+            }
+            if (e.KeyData == Keys.Down && this.lbxJHH.Items.Count > 0)
+            {
+                this.lbxJHH.Focus();
+                this.lbxJHH.SelectedIndex = 0;
+            }
+            this.lbxJHH.Visible = this.lbxJHH.Items.Count > 0;
         }
 
         private void 删除ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -665,7 +686,7 @@ namespace Ixvonix.Client.AppPages_HY
                     hpid = drs[0]["hpid"].ToString();
                     MessageBox.Show("数据库已经存在该运输号,现在可进行修改操作!", "提示", MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);
-                    DispOneYD(hpid);
+                    DispOneYD(tmp_hph);
                     cbxZCLX1.Enabled = false; 
                     cbxJHH.Focus();
                 }

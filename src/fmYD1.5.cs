@@ -18,10 +18,6 @@ public partial class fmYD1 : Form
     private int x;   //获取表格行索引
     private int y;      //获取表格列索引
 
-    private System.Data.DataTable dtFMOS;
-    private System.Data.DataTable dtZM;
-    private System.Data.DataTable dtZYPK;
-    private string[] v_bz;    //中转标记
     
     #endregion
      

@@ -23,6 +23,8 @@ namespace Ixvonix.Client.AppPages_HY
         private DataTable dtPMZK_CLONE = new DataTable();
         private Dictionary<string, string> dicPM = new Dictionary<string, string>();
         private DataTable dtFMOSBYLX = new DataTable();
+        private DataTable dtHGJK = new DataTable();
+        private DataTable dtJZXZK = new DataTable();
 
         private string fzh = "";//发站代码
         private string dzh = "";//到站代码
@@ -30,6 +32,9 @@ namespace Ixvonix.Client.AppPages_HY
         private string shdm = "";
         private string pmdm = "";
         private string cz = "";
+        private string hpid = "";
+        private string fzlm = null;//发站代码(车站列表选定)
+        private string dzlm = null;//到站代码(车站列表选定)
 
         private int pzcs = 0;
         private int wccs = 0;
@@ -90,13 +95,18 @@ namespace Ixvonix.Client.AppPages_HY
 
         private void WriteYD()
         {
+            Result rt = Srv.bcf.Get("HyzyMgr", zmlm, "ZYPK", new object[] { "PDB='Y' AND DFB='F' AND HTDM='80'" });
+            dtZYPK = (DataTable)rt.Data;
         }
         private void WritePMZK(string hpid)
         {
+            // The goods lines of one waybill in xh order, so that table row i is grid row i.
+            Result rt = Srv.bcf.Save("jfzmpym", zmlm, "", new object[] { "HY_PMZK", "select * from HY_PMZK where hpid='" + hpid.Replace("'", "''") + "' order by xh" });
+            dtPMZK = (DataTable)rt.Data;
         }
         private void DispYD(DataTable dtZYPKI)
         {
-
+            dgvYD.DataSource = dtZYPKI;
         }
         /// <summary>
         /// Returns 0 for any text that Convert.ToInt32 rejects, including empty text and
@@ -414,6 +424,11 @@ namespace Ixvonix.Client.AppPages_HY
         }
         private void DispFMOS(DataTable dtFMOS, string crq)
         {
+            // An empty date means the period's month (characters 1 to 6 of zQJRQ), the month the
+            // load shows. QSRQ values are compared as text against this prefix.
+            string yyyyMM = crq.Equals("") ? zQJRQ.Substring(1, 6) : Convert.ToDateTime(crq).ToString("yyyyMM");
+            dtFMOS.DefaultView.RowFilter = "QSRQ like '" + yyyyMM + "%'";
+            dgvFMOS.DataSource = dtFMOS;
         }
         private void lvFMOS_Click(object sender, EventArgs e)
         {
