@@ -365,7 +365,7 @@ namespace Ixvonix.Client.AppPages_HY
 
         private void lbxPM_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData.ToString().Equals("Return"))
+            if (e.KeyData == Keys.Return)
             {
                 //单元格赋值
                 String s = lbxPM.SelectedItem.ToString();

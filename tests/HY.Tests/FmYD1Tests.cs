@@ -192,5 +192,222 @@ namespace HY.Tests
                 Assert.Equal(new object[] { "501" }, db.Query("select PK from HY_PMZK where HPID='50'").Rows.Cast<DataRow>().Select(r => r[0]));
             }
         }
+
+        [Fact]
+        public void PrintShowsThePreviewThenPrints()
+        {
+            Seed();
+            using (var f = Open())
+            {
+                Enter(f, "J26120000021");
+                var doc = F<System.Drawing.Printing.PrintDocument>(f, "printDocument");
+                int pages = 0;
+                doc.PrintPage += (s, e) => pages++;
+                var shown = new List<string>();
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m is PrintPreviewDialog || m.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        shown.Add(m.GetType().Name);
+                        m.Close();
+                    }
+                };
+                timer.Start();
+                Ui.Key(f, "fmYD_KeyDown", Keys.F10);
+                Assert.Equal(1, pages);
+                F<PrintPreviewDialog>(f, "printPreviewDialog").Dispose();
+                F<Button>(f, "btnPrint").PerformClick();
+                timer.Stop();
+                Assert.Equal(new[] { "PrintPreviewDialog", "PrintPreviewDialog" }, shown);
+                Assert.Equal(3, pages);
+            }
+        }
+
+        [Fact]
+        public void AddRefreshTimerAndClose()
+        {
+            var db = Seed();
+            using (var f = Open())
+            {
+                PickPlan(f, 0);
+                Assert.Equal(new[] { "提示: 是否要增加一个空白的运单？" }, Ui.Boxes(() => Ui.Key(f, "fmYD_KeyDown", Keys.F4), Yes));
+                Assert.Equal("", F<TextBox>(f, "txtFZ").Text + F<TextBox>(f, "lbYSHM").Text + Grid(f)[0, 0].Value);
+
+                db.Exec("insert into HY_FMOS (PK, ZMLM, QSRQ, PZYCFH, PZCS) values ('P3', 'ZD01', '20261220', 'J2612000003', 2)");
+                db.Exec("insert into HY_ZYPK (HPID, HPH, ZMLM, DFB, PDB, HTDM, QJRQ) values ('60', 'J26120000031', 'ZD01', 'F', 'Y', '80', '2026-12-20')");
+                Ui.Key(f, "fmYD_KeyDown", Keys.F5);
+                Assert.Equal(new[] { "J2612000001", "J2612000002", "J2612000003" }, Column(F<DataGridView>(f, "dgvFMOS"), "FPZYCFH"));
+                Assert.Equal(new[] { "J26120000021", "J26120000031" }, Column(F<DataGridView>(f, "dgvYD"), "YHPH"));
+
+                var timerRF = F<Timer>(f, "timerRF");
+                Assert.True(timerRF.Enabled);
+                Ui.Call(f, "timerRF_Tick", timerRF, EventArgs.Empty);
+                Assert.Equal(DateTime.Now.Hour != 9, timerRF.Enabled);
+
+                F<Button>(f, "btnCancle").PerformClick();
+                Assert.True(f.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void LookUpsFillStationsPartiesGoodsPackingPlaceAndPlanNumber()
+        {
+            Seed();
+            using (var f = Open())
+            {
+                F<TextBox>(f, "txtFZ").Text = "bj";
+                Ui.Key(f, "txtFZ_KeyUp", Keys.J);
+                Assert.Equal(new object[] { "北京" }, F<ListBox>(f, "lbxFZM").Items.Cast<object>());
+                F<ListBox>(f, "lbxFZM").SelectedIndex = 0;
+                Ui.Key(f, "lbxFZM_KeyDown", Keys.Return);
+                F<TextBox>(f, "txtDZ").Text = "上";
+                Ui.Key(f, "txtDZ_KeyUp", Keys.H);
+                Assert.Empty(F<ListBox>(f, "lbxDZM").Items);
+                F<TextBox>(f, "txtDZ").Text = "sh";
+                Ui.Key(f, "txtDZ_KeyUp", Keys.H);
+                F<ListBox>(f, "lbxDZM").SelectedIndex = 0;
+                Ui.Key(f, "lbxDZM_KeyDown", Keys.Return);
+                Assert.Equal(new[] { "北京", "BJP", "上海", "SHH", "上海市" }, new[] { F<TextBox>(f, "txtFZ").Text, F<string>(f, "fzlm"),
+                    F<TextBox>(f, "txtDZ").Text, F<string>(f, "dzlm"), F<Label>(f, "lbSS").Text });
+
+                foreach (var box in new[] { "txtTMC:jgs:甲公司", "txtSHR:ygs:乙公司" }.Select(t => t.Split(':')))
+                {
+                    F<TextBox>(f, box[0]).Text = box[1];
+                    Ui.Key(f, box[0] + "_KeyUp", Keys.S);
+                    Ui.Key(f, box[0] + "_KeyDown", Keys.Return);
+                    Assert.Equal(box[2], F<TextBox>(f, box[0]).Text);
+                }
+
+                Cell(f, 0, 0, "gc");
+                Ui.Key(f, "lbxPM_KeyDown", Keys.Return);
+                Cell(f, 0, 2, "mx");
+                Ui.Key(f, "lbxBZ_KeyDown", Keys.Return);
+                Assert.Equal(new object[] { "钢材", "木箱" }, new[] { Grid(f)[0, 0].Value, Grid(f)[2, 0].Value });
+                Assert.Equal("1220002", F<Dictionary<string, string>>(f, "dicPM")["钢材"]);
+
+                F<TextBox>(f, "txtHW").Text = "a01";
+                Ui.Key(f, "txtHW_KeyUp", Keys.D1);
+                Assert.Equal("一号货位", F<Label>(f, "lbHWHZ").Text);
+                Ui.Key(f, "txtHW_KeyDown", Keys.Return);
+                Assert.Equal("一号货位", F<TextBox>(f, "txtHW").Text);
+
+                F<ComboBox>(f, "cbxJHH").Text = "0001";
+                Ui.Key(f, "cbxJHH_KeyUp", Keys.D1);
+                Assert.Equal(new object[] { "J2612000001" }, F<ListBox>(f, "lbxJHH").Items.Cast<object>());
+                Ui.Key(f, "cbxJHH_KeyDown", Keys.Return);
+                Assert.Equal("J2612000001", F<ComboBox>(f, "cbxJHH").Text);
+            }
+        }
+
+        [Fact]
+        public void GridChecksAndTotalsLoadingTypeAndLoaderPair()
+        {
+            Seed();
+            using (var f = Open())
+            {
+                var g = Grid(f);
+                g.CurrentCell = g[1, 0];
+                g.BeginEdit(true);
+                g.EditingControl.Text = "2x";
+                Assert.False(g.EndEdit());
+                Assert.Equal("提示", F<ToolTip>(f, "toolTip1").ToolTipTitle);
+                g.CancelEdit();
+                g.EndEdit();
+
+                Cell(f, 0, 1, "2");
+                Cell(f, 1, 1, "3");
+                Cell(f, 1, 3, "1.5");
+                Cell(f, 0, 4, "100");
+                Assert.Equal(new object[] { 5, 1.5, 100.0 }, new[] { g[1, 5].Value, g[3, 5].Value, g[4, 5].Value });
+
+                F<ComboBox>(f, "cbxZCLX1").SelectedIndex = 1;
+                Assert.True(F<ComboBox>(f, "cbxXX").Enabled && F<TextBox>(f, "txtXS").Enabled);
+                F<ComboBox>(f, "cbxZCLX1").SelectedIndex = 2;
+                Assert.False(F<ComboBox>(f, "cbxXX").Enabled || F<TextBox>(f, "txtXS").Enabled);
+
+                F<CheckBox>(f, "cbxCZC").Checked = true;
+                F<CheckBox>(f, "cbxTZC").Checked = true;
+                Ui.Call(f, "cbxTZC_Click", null, EventArgs.Empty);
+                Assert.False(F<CheckBox>(f, "cbxCZC").Checked);
+                Ui.Call(f, "cbxCZC_Click", null, EventArgs.Empty);
+                Assert.False(F<CheckBox>(f, "cbxTZC").Checked);
+            }
+        }
+
+        [Fact]
+        public void Button1OpensTheBillingForm()
+        {
+            Seed();
+            using (var f = Open())
+            {
+                F<Button>(f, "button1").PerformClick();
+                Form pj = Application.OpenForms.Cast<Form>().Single(m => m is HY_JXPJ);
+                Assert.Equal("计费票据 - D", pj.Text);
+                pj.Close();
+            }
+        }
+
+        [Fact]
+        public void SaveChecksGiveTheirMessagesAndSaveNothing()
+        {
+            var db = Seed();
+            using (var f = Open())
+            {
+                F<TextBox>(f, "lbYSHM").Text = "";
+                Assert.Equal(new[] { "提示: 运输号码不能为空,请重新选择!" }, F8(f));
+                F<TextBox>(f, "lbYSHM").Text = "X";
+                foreach (var step in new[] { "txtFZ:: 发站名不为能空!", "txtDZ:: 到站名不为能空!", "txtTMC:: 托运人名称不能为空!", "txtSHR:: 收货人名称不能为空!" }.Select(t => t.Split(':')))
+                {
+                    Assert.Equal(new[] { ":" + step[2] }, F8(f));
+                    F<TextBox>(f, step[0]).Text = "甲";
+                }
+                Assert.Equal(1L, db.Scalar("select count(*) from HY_ZYPK"));
+            }
+        }
+
+        [Fact]
+        public void ContainerWaybillKeepsBoxTypeAndCount()
+        {
+            var db = Seed();
+            using (var f = Open())
+            {
+                PickPlan(f, 0);
+                F<ComboBox>(f, "cbxZCLX1").SelectedIndex = 1;
+                F<ComboBox>(f, "cbxXX").Text = "20英尺";
+                F<TextBox>(f, "txtXS").Text = "2";
+                F8(f);
+                Assert.Equal("J 集装箱 9800001 20英尺 2", string.Join(" ", db.Query("select PZ, PM, PMDM, XX, XS from HY_ZYPK where HPID='101'").Rows[0].ItemArray));
+            }
+        }
+
+        [Fact]
+        public void AFailedSaveSaysSoAndWritesNothing()
+        {
+            var db = Seed();
+            db.Exec("update HY_SEQ set VAL=49");
+            using (var f = Open())
+            {
+                PickPlan(f, 0);
+                var boxes = F8(f);
+                Assert.StartsWith("失败: 上报数据失败\r\n存储数据失败写入数据库异常!", Assert.Single(boxes));
+                Assert.Equal(0L, db.Scalar("select count(*) from HY_PMZK where HPID<>'50'"));
+                Assert.Equal(0L, db.Scalar("select count(*) from HY_HGJK"));
+                Assert.Equal(1, F<DataGridView>(f, "dgvYD").Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void ModifyAnsweredNoChangesNothing()
+        {
+            var db = Seed();
+            using (var f = Open())
+            {
+                Enter(f, "J26120000021");
+                F<TextBox>(f, "txtTMC").Text = "丙公司";
+                Assert.Equal(new[] { "提示: 是否要修改运单？" }, F8(f, No));
+                Assert.Equal("甲公司", db.Scalar("select FRHZ from HY_ZYPK where HPID='50'"));
+            }
+        }
     }
 }
