@@ -13,7 +13,8 @@ namespace HY.Tests
     {
         private const DialogResult Yes = DialogResult.Yes, No = DialogResult.No, OK = DialogResult.OK;
 
-        /// <summary>The period is 202612: plans P1 (3 wagons) and P2 (1 wagon, done by waybill 50), and a plan of another month.</summary>
+        /// <summary>The period is 202612: plans P1 (3 wagons) and P2 (1 wagon, done by waybill 50 with two goods lines), a plan of
+        /// another month, and waybill 40 (K1) with one goods line.</summary>
         private static Db Seed()
         {
             var db = new Db();
@@ -32,6 +33,8 @@ namespace HY.Tests
             const string line = "insert into HY_PMZK (PK,HPID,ZMLM,XH,HPH,HTDM,PM,PMDM,JS,BAOZ,BJJE,ZL) values (@p0,'50','ZD01',@p1,'J26120000021','80',@p2,@p3,@p4,'',0,@p5)";
             db.Exec(line, "501", 1, "钢材", "1220002", 2, 100);
             db.Exec(line, "502", 2, "煤", "1110001", 3, 200);
+            db.Exec("insert into HY_ZYPK (HPID,HPH,ZMLM,DFB,PDB,HTDM,QJRQ) values ('40','K1','ZD01','F','Y','80','2026-12-01')");
+            db.Exec("insert into HY_PMZK (PK,HPID,XH,PM,JS) values ('401','40',1,'木材',9)");
             return db;
         }
 
@@ -87,7 +90,7 @@ namespace HY.Tests
             {
                 Assert.Equal(new[] { "J2612000001", "J2612000002" }, Column(F<DataGridView>(f, "dgvFMOS"), "FPZYCFH"));
                 Assert.Equal(new[] { "0", "1" }, Column(F<DataGridView>(f, "dgvFMOS"), "FLJWCCS"));
-                Assert.Equal(new[] { "J26120000021" }, Column(F<DataGridView>(f, "dgvYD"), "YHPH"));
+                Assert.Equal(new[] { "J26120000021", "K1" }, Column(F<DataGridView>(f, "dgvYD"), "YHPH").OrderBy(h => h));
                 Assert.Equal("整车", F<ComboBox>(f, "cbxZCLX1").Text);
                 Assert.False(F<ComboBox>(f, "cbxXX").Enabled);
             }
@@ -147,7 +150,7 @@ namespace HY.Tests
                 Assert.Equal(new object[] { "101", "煤", 10L, "101", "煤", 4L, "102", "煤", 10L, "102", "煤", 4L },
                     db.Query("select HPID, PM, JS from HY_PMZK where HPID in ('101','102') order by PK").Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
                 Assert.Equal(new[] { "ZD01.101.11", "ZD01.102.11" }, db.Query("select PK from HY_HGJK where HGJ='11' and ZYR='张三' order by PK").Rows.Cast<DataRow>().Select(r => r[0]));
-                Assert.Equal(3, F<DataGridView>(f, "dgvYD").Rows.Count);
+                Assert.Equal(4, F<DataGridView>(f, "dgvYD").Rows.Count);
             }
         }
 
@@ -238,7 +241,7 @@ namespace HY.Tests
                 db.Exec("insert into HY_ZYPK (HPID, HPH, ZMLM, DFB, PDB, HTDM, QJRQ) values ('60', 'J26120000031', 'ZD01', 'F', 'Y', '80', '2026-12-20')");
                 Ui.Key(f, "fmYD_KeyDown", Keys.F5);
                 Assert.Equal(new[] { "J2612000001", "J2612000002", "J2612000003" }, Column(F<DataGridView>(f, "dgvFMOS"), "FPZYCFH"));
-                Assert.Equal(new[] { "J26120000021", "J26120000031" }, Column(F<DataGridView>(f, "dgvYD"), "YHPH"));
+                Assert.Equal(new[] { "J26120000021", "J26120000031", "K1" }, Column(F<DataGridView>(f, "dgvYD"), "YHPH").OrderBy(h => h));
 
                 var timerRF = F<Timer>(f, "timerRF");
                 Assert.True(timerRF.Enabled);
@@ -362,7 +365,7 @@ namespace HY.Tests
                     Assert.Equal(new[] { ":" + step[2] }, F8(f));
                     F<TextBox>(f, step[0]).Text = "甲";
                 }
-                Assert.Equal(1L, db.Scalar("select count(*) from HY_ZYPK"));
+                Assert.Equal(2L, db.Scalar("select count(*) from HY_ZYPK"));
             }
         }
 
@@ -391,9 +394,9 @@ namespace HY.Tests
                 PickPlan(f, 0);
                 var boxes = F8(f);
                 Assert.StartsWith("失败: 上报数据失败\r\n存储数据失败写入数据库异常!", Assert.Single(boxes));
-                Assert.Equal(0L, db.Scalar("select count(*) from HY_PMZK where HPID<>'50'"));
+                Assert.Equal(0L, db.Scalar("select count(*) from HY_PMZK where HPID not in ('40','50')"));
                 Assert.Equal(0L, db.Scalar("select count(*) from HY_HGJK"));
-                Assert.Equal(1, F<DataGridView>(f, "dgvYD").Rows.Count);
+                Assert.Equal(2, F<DataGridView>(f, "dgvYD").Rows.Count);
             }
         }
 
