@@ -948,7 +948,7 @@ namespace Ixvonix.Client.AppPages_HY {
             this.txtTJSL.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.txtTJSL.Multiline = true;
             this.txtTJSL.Name = "txtTJSL";
-            this.txtTJSL.Size = new System.Drawing.Size(260, 38);
+            this.txtTJSL.Size = new System.Drawing.Size(225, 38);
             this.txtTJSL.TabIndex = 22;
             // 
             // txtCJSL
@@ -956,7 +956,7 @@ namespace Ixvonix.Client.AppPages_HY {
             this.txtCJSL.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.txtCJSL.Multiline = true;
             this.txtCJSL.Name = "txtCJSL";
-            this.txtCJSL.Size = new System.Drawing.Size(215, 38);
+            this.txtCJSL.Size = new System.Drawing.Size(190, 38);
             this.txtCJSL.TabIndex = 23;
             // 
             // contextMenuStrip1
