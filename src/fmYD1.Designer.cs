@@ -1376,10 +1376,6 @@ namespace Ixvonix.Client.AppPages_HY {
             this.lbxJHH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lbxJHH_KeyDown);
             this.lbxJHH.Leave += new System.EventHandler(this.lbxJHH_Leave);
             // 
-            // toolTip1
-            // 
-            this.toolTip1.ToolTipTitle = "提示";
-            // 
             // timerRF
             // 
             this.timerRF.Enabled = true;

@@ -167,6 +167,8 @@ namespace HY.Tests
                 Ui.Key(f, "lbxPM_KeyDown", Keys.Return);
                 Cell(f, 2, 1, "1");
                 Cell(f, 2, 4, "50");
+                Assert.Equal(new[] { "提示: 是否要修改运单？" }, F8(f, No));
+                Assert.Equal("甲公司", db.Scalar("select FRHZ from HY_ZYPK where HPID='50'"));
                 Assert.Equal(new[] { "提示: 是否要修改运单？", "成功: 修改数据成功" }, F8(f, Yes, OK));
 
                 Assert.Equal("丙公司 7 350", string.Join(" ", db.Query("select FRHZ, HJJS, HJZL from HY_ZYPK where HPID='50'").Rows[0].ItemArray));
@@ -309,6 +311,16 @@ namespace HY.Tests
             Seed();
             using (var f = Open())
             {
+                F<ComboBox>(f, "cbxZCLX1").SelectedIndex = 1;
+                Assert.True(F<ComboBox>(f, "cbxXX").Enabled && F<TextBox>(f, "txtXS").Enabled);
+                F<TextBox>(f, "txtXS").Text = "9";
+                Ui.Call(f, "txtXS_Leave", null, EventArgs.Empty);
+                Assert.Equal("提示", F<ToolTip>(f, "toolTip1").ToolTipTitle);
+                F<ComboBox>(f, "cbxZCLX1").SelectedIndex = 2;
+                Assert.False(F<ComboBox>(f, "cbxXX").Enabled || F<TextBox>(f, "txtXS").Enabled);
+                Assert.Equal("", F<TextBox>(f, "txtXS").Text);
+
+                F<ToolTip>(f, "toolTip1").ToolTipTitle = "";
                 var g = Grid(f);
                 g.CurrentCell = g[1, 0];
                 g.BeginEdit(true);
@@ -323,11 +335,6 @@ namespace HY.Tests
                 Cell(f, 1, 3, "1.5");
                 Cell(f, 0, 4, "100");
                 Assert.Equal(new object[] { 5, 1.5, 100.0 }, new[] { g[1, 5].Value, g[3, 5].Value, g[4, 5].Value });
-
-                F<ComboBox>(f, "cbxZCLX1").SelectedIndex = 1;
-                Assert.True(F<ComboBox>(f, "cbxXX").Enabled && F<TextBox>(f, "txtXS").Enabled);
-                F<ComboBox>(f, "cbxZCLX1").SelectedIndex = 2;
-                Assert.False(F<ComboBox>(f, "cbxXX").Enabled || F<TextBox>(f, "txtXS").Enabled);
 
                 F<CheckBox>(f, "cbxCZC").Checked = true;
                 F<CheckBox>(f, "cbxTZC").Checked = true;
@@ -397,19 +404,6 @@ namespace HY.Tests
                 Assert.Equal(0L, db.Scalar("select count(*) from HY_PMZK where HPID not in ('40','50')"));
                 Assert.Equal(0L, db.Scalar("select count(*) from HY_HGJK"));
                 Assert.Equal(2, F<DataGridView>(f, "dgvYD").Rows.Count);
-            }
-        }
-
-        [Fact]
-        public void ModifyAnsweredNoChangesNothing()
-        {
-            var db = Seed();
-            using (var f = Open())
-            {
-                Enter(f, "J26120000021");
-                F<TextBox>(f, "txtTMC").Text = "丙公司";
-                Assert.Equal(new[] { "提示: 是否要修改运单？" }, F8(f, No));
-                Assert.Equal("甲公司", db.Scalar("select FRHZ from HY_ZYPK where HPID='50'"));
             }
         }
     }
