@@ -37,12 +37,13 @@ public partial class fmYD1 : Form
           printDocument.DefaultPageSettings.PaperSize = pageSize;
           // A closed preview dialog is disposed and cannot be shown again, so a new one is
           // created. Only this path also sends the document to the printer after the preview
-          // closes.
+          // closes, through a standard controller, as the preview leaves its own on the document.
           if (printPreviewDialog.IsDisposed == true)
           {
               printPreviewDialog = new PrintPreviewDialog();
               printPreviewDialog.Document = this.printDocument;
               printPreviewDialog.ShowDialog();
+              printDocument.PrintController = new StandardPrintController();
               printDocument.Print();
           }
           else
@@ -50,6 +51,7 @@ public partial class fmYD1 : Form
               printPreviewDialog.Document = this.printDocument;
               printPreviewDialog.ShowDialog();            
           }
+          printPreviewDialog.Dispose();
           
       }
       catch (Exception ex)

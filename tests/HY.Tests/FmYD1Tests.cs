@@ -77,6 +77,15 @@ namespace HY.Tests
             return Ui.Boxes(() => Ui.Key(f, "fmYD_KeyDown", Keys.F8), answers);
         }
 
+        /// <summary>The jobs the default printer (cups-pdf) has received.</summary>
+        private static int PrinterJobs()
+        {
+            var lp = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W all -o") { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = lp.StandardOutput.ReadToEnd();
+            lp.WaitForExit();
+            return text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
+        }
+
         private static string[] Column(DataGridView g, string name)
         {
             return g.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[name].Value)).ToArray();
@@ -219,13 +228,15 @@ namespace HY.Tests
                     }
                 };
                 timer.Start();
+                int jobs = PrinterJobs();
                 Ui.Key(f, "fmYD_KeyDown", Keys.F10);
                 Assert.Equal(1, pages);
-                F<PrintPreviewDialog>(f, "printPreviewDialog").Dispose();
+                Assert.Equal(jobs, PrinterJobs());
                 F<Button>(f, "btnPrint").PerformClick();
                 timer.Stop();
                 Assert.Equal(new[] { "PrintPreviewDialog", "PrintPreviewDialog" }, shown);
                 Assert.Equal(3, pages);
+                Assert.Equal(jobs + 1, PrinterJobs());
             }
         }
 
