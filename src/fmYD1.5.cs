@@ -18,10 +18,6 @@ public partial class fmYD1 : Form
     private int x;   //获取表格行索引
     private int y;      //获取表格列索引
 
-    private System.Data.DataTable dtFMOS;
-    private System.Data.DataTable dtZM;
-    private System.Data.DataTable dtZYPK;
-    private string[] v_bz;    //中转标记
     
     #endregion
      
@@ -41,12 +37,13 @@ public partial class fmYD1 : Form
           printDocument.DefaultPageSettings.PaperSize = pageSize;
           // A closed preview dialog is disposed and cannot be shown again, so a new one is
           // created. Only this path also sends the document to the printer after the preview
-          // closes.
+          // closes, through a standard controller, as the preview leaves its own on the document.
           if (printPreviewDialog.IsDisposed == true)
           {
               printPreviewDialog = new PrintPreviewDialog();
               printPreviewDialog.Document = this.printDocument;
               printPreviewDialog.ShowDialog();
+              printDocument.PrintController = new StandardPrintController();
               printDocument.Print();
           }
           else
@@ -54,6 +51,7 @@ public partial class fmYD1 : Form
               printPreviewDialog.Document = this.printDocument;
               printPreviewDialog.ShowDialog();            
           }
+          printPreviewDialog.Dispose();
           
       }
       catch (Exception ex)
