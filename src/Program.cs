@@ -15,6 +15,7 @@ namespace Ixvonix.Client.AppPages_HY
             Application.SetCompatibleTextRenderingDefault(false);
             string page = args.Length > 0 ? args[0] : "Form1";
             if (page == "CYB") Application.Run(new CYB());
+            else if (page == "fmYD") Application.Run(new fmYD());
             else Application.Run(new Form1());
         }
     }

@@ -85,9 +85,8 @@ namespace Ixvonix.Client.AppPages_HY
                 dgvGrid.Rows[5].Cells[4].Value = sumZL;
                 dgvGrid.Update();
 
-                // The row to update is found by the text of cbxYDH, not by lbYSHM. The two are
-                // expected to name the same waybill.
-                string hphString = cbxYDH.Text; //和当前行的运输号码保持一致
+                // The row to update is the waybill in lbYSHM, the one the branch was chosen by.
+                string hphString = lbYSHM.Text; //和当前行的运输号码保持一致
 
                 DataRow[] drt1 = dtZYPK.Select("hph='" + hphString.Replace("'", "''") + "'");
                 if (drt1.Length > 0)//修改原来的数据
@@ -849,9 +848,9 @@ namespace Ixvonix.Client.AppPages_HY
                     }
                     else
                     {
-                        // When the table holds a single row it was never accepted and is still
-                        // Added. With more rows, every row must be reset to Added, because
-                        // AcceptChanges cleared them.
+                        // Without copies the rows were never accepted and are still Added. When
+                        // copies were made, AcceptChanges cleared both tables, so every row must be
+                        // reset to Added.
                         if (dtJF.Rows.Count > 1)
                         {
                             for (int i = 0; i < dtJF.Rows.Count; i++)
@@ -859,7 +858,7 @@ namespace Ixvonix.Client.AppPages_HY
                                 dtJF.Rows[i].SetAdded();
                             }
                         }
-                        if (dtPMZK_QY.Rows.Count > 1)
+                        if (dtJF.Rows.Count > 1)
                         {
                             for (int i = 0; i < dtPMZK_QY.Rows.Count; i++)
                             {

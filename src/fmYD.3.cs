@@ -200,10 +200,11 @@ namespace Ixvonix.Client.AppPages_HY
 
             string tablename = "hy_zypk";
             DataRow[] drs = dtZYPK.Select("hph='" + ydh + "'");
-            string hpid = "";
+            hpid = "";
             if (drs != null && drs.Length > 0)
             {
                 this.lbYSHM.Text = drs[0]["HPH"].ToString();
+                WritePMZK();
                 hpid = drs[0]["HPID"].ToString();
                 this.cbxJHH.Text = drs[0]["JHYH"].ToString();
                 this.txtFZ.Text = drs[0]["FZM"].ToString();
@@ -254,6 +255,8 @@ namespace Ixvonix.Client.AppPages_HY
                 {
                     this.cbxZCLX1.SelectedIndex = 2;
                 }
+                this.cbxXX.Text = drs[0]["XX"].ToString();
+                this.txtXS.Text = drs[0]["XS"].ToString();
                 DataRow[] drspmzk = dtPMZK.Select("hpid='" + hpid + "'");
                 if (drspmzk.Length > 0)
                 {
@@ -388,10 +391,7 @@ namespace Ixvonix.Client.AppPages_HY
 
         private void lbxPM_DoubleClick(object sender, EventArgs e)
         {
-            this.dgvGrid[y, x].Value = lbxPM.SelectedItem.ToString();
-            this.lbxPM.Items.Clear();
-            this.lbxPM.Visible = false;
-            this.dgvGrid.Focus();
+            lbxPM_KeyDown(sender, new KeyEventArgs(Keys.Return));
         }
 
         private void lbxPM_KeyDown(object sender, KeyEventArgs e)
@@ -518,6 +518,7 @@ namespace Ixvonix.Client.AppPages_HY
                 {
                     drs[i].Delete();
                 }
+                dtPMZK = (DataTable)Srv.bcf.Save("jfzmpym", zmlm, "", "HY_PMZK", "select * from HY_PMZK where hpid in (" + hpids + ")").Data;
                 DataRow[] drpm = dtPMZK.Select("hpid in (" + hpids + ")");
                 for (int i = 0; i < drpm.Length; i++)
                 {

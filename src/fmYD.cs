@@ -33,6 +33,14 @@ namespace Ixvonix.Client.AppPages_HY
         string[] v_bz = new string[] { "J", "hd_qirq", "1" };
         private string zQJRQ = "";
         private List<int> xhs = new List<int>();
+        private string zmlm;
+        private string hpid;
+        private string fzlm;
+        private string dzlm;
+        private int x;
+        private int y;
+        private DataTable dtBZ;
+        private int _hitnumview = 0;
         
         public fmYD()
         {
@@ -81,10 +89,12 @@ namespace Ixvonix.Client.AppPages_HY
 
         private void WritePMZK()
         {
-            // This builds a comma-separated id list for the IN clause. Non-numeric hpid values are
-            // skipped, so ids 12 and 15 give "12,15". With no rows the list stays empty.
+            // This builds the id list for the IN clause from the waybill shown in lbYSHM, so row i
+            // of dtPMZK is goods line i (in xh order) of that waybill, as modify and 删除数据
+            // expect. Non-numeric hpid values are skipped. With no waybill shown the list stays
+            // empty.
             string hpids = "";
-            foreach (DataRow dr in this.dtZYPK.Rows)
+            foreach (DataRow dr in this.dtZYPK.Select("hph='" + lbYSHM.Text.Replace("'", "''") + "'"))
             {
                 long id;
                 if (long.TryParse(dr["hpid"].ToString(), out id))
@@ -96,7 +106,7 @@ namespace Ixvonix.Client.AppPages_HY
             {
                 hpids = hpids.Remove(hpids.Length - 1, 1);
             }
-            Result rt = PresentationService.Srv.bcf.Save("jfzmpym", zmlm, "", new object[] { "HY_PMZK", "select * from HY_PMZK where hpid in (" + hpids + ")" });
+            Result rt = PresentationService.Srv.bcf.Save("jfzmpym", zmlm, "", new object[] { "HY_PMZK", "select * from HY_PMZK where hpid in (" + hpids + ") order by xh" });
             dtPMZK = (DataTable)rt.Data;
         }
 
@@ -435,7 +445,7 @@ namespace Ixvonix.Client.AppPages_HY
             {
                 for (int j = 0; j < 5; j++)
                 {
-                    if (i == 5 || j == 0)
+                    if (i == 5)
                     {
                         continue;
                     }
@@ -480,8 +490,12 @@ namespace Ixvonix.Client.AppPages_HY
                 xhs.Sort();
                 // hpxh ends up as the largest sequence number already used under this plan. With
                 // suffixes 3, 5 and 4 it becomes 5, and the next number shown below is jhh + 6.
-                // When nothing matches, hpxh keeps the value from the previous selection.
+                // When nothing matches, hpxh is 0, so the plan's first waybill is jhh + 1.
                 hpxh = xhs[xhs.Count - 1];
+            }
+            else
+            {
+                hpxh = 0;
             }
             // This check runs after the grid cells were cleared, so a finished plan leaves the
             // grid empty and does not fill in the form.
@@ -493,6 +507,7 @@ namespace Ixvonix.Client.AppPages_HY
 
             //第二步：运单绑定
             cbxJHH.Text = jhh;
+            cbxZCLX1.Enabled = true;
             lbYSHM.Text = jhh + (hpxh + 1); //航港证明编号
             txtFZ.Text = lvFMOS.SelectedItems[0].SubItems[1].Text.Trim();
             fzh = lvFMOS.SelectedItems[0].SubItems[2].Text.Trim();
