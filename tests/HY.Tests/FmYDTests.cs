@@ -225,7 +225,7 @@ namespace HY.Tests
             Assert.Equal("新收货人", db.Scalar("select SRHZ from HY_ZYPK where HPID='101'"));
             Assert.Equal(14L, db.Scalar("select HJJS from HY_ZYPK where HPID='101'"));
             Assert.Equal(new[] { "1011 101 6", "1012 101 7", "1013 101 1" }, Rows("select PK||' '||HPID||' '||JS from HY_PMZK where PK like '101%' order by PK").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
-            Assert.Equal("重庆钢厂 煤 1", db.Scalar("select SRHZ||' '||PM||' '||JS from HY_ZYPK z join HY_PMZK p on p.HPID=z.HPID where z.HPID='102'"));
+            Assert.Equal("重庆钢厂 煤 1", db.Scalar("select SRHZ||' '||p.PM||' '||JS from HY_ZYPK z join HY_PMZK p on p.HPID=z.HPID where z.HPID='102'"));
         }
 
         [Fact]
