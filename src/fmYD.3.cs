@@ -396,7 +396,7 @@ namespace Ixvonix.Client.AppPages_HY
 
         private void lbxPM_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData.ToString().Equals("Return"))
+            if (e.KeyData == Keys.Return)
             {
                 string s = lbxPM.SelectedItem.ToString();
                 this.dgvGrid[y, x].Value = s;

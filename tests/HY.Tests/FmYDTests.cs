@@ -21,7 +21,7 @@ namespace HY.Tests
         {
             db.Exec("insert into PG_ZM values ('成都东','ZH01','CDD','CDD','四川'), ('重庆西','ZH02','CQX','CQX','重庆'), ('贵阳南','ZH03','GYN','GYN','贵州')");
             db.Exec("insert into HY_SFHR values ('S1','四川化工厂','SCHGC','成都','028-1'), ('S2','重庆钢厂','CQGC','重庆','023-1')");
-            db.Exec("insert into PG_PM values ('化肥','HF','1310001','131'), ('煤','M','0110001','011')");
+            db.Exec("insert into PG_PM values ('化肥','HF','1310001','131'), ('煤','M','0110001','011'), ('钢材','GC','1410001','141')");
             db.Exec("insert into HY_HWBZZD values ('01','mx','木箱'), ('02','zd','纸袋')");
             db.Exec("insert into HY_HWZD values ('ZD01','A1','A1','一区一位')");
             db.Exec("insert into HY_SEQ values ('HPID', 1000)");
@@ -165,12 +165,12 @@ namespace HY.Tests
             Open();
             PickPlan(P1);
             Edit(1, 0, "3"); Edit(4, 0, "1000");
-            Edit(0, 1, "M"); Ui.Call(f, "lbxPM_DoubleClick", null, EventArgs.Empty);
+            Edit(0, 1, "GC"); Ui.Call(f, "lbxPM_DoubleClick", null, EventArgs.Empty);
             Edit(1, 1, "2"); Edit(4, 1, "500");
             Assert.Equal(new[] { "消息: 你确定要保承 1 张运单?", "消息: 保存数据成功" }, Save(DialogResult.Yes));
             DataTable z = Rows("select * from HY_ZYPK where HPH=@p0", P1 + "2");
             Assert.Equal(new[] { "1001", P1, "Z", "ZH01", "ZH02", "化肥", "5", "1500" }, new[] { "HPID", "JHYH", "PZ", "FZH", "DZH", "PM", "HJJS", "HJZL" }.Select(c => z.Rows[0][c].ToString()));
-            Assert.Equal(new[] { "10011 化肥 1310001 3", "10012 煤 0110001 2" }, Rows("select PK||' '||PM||' '||PMDM||' '||JS from HY_PMZK where HPID='1001' order by XH").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal(new[] { "10011 化肥 1310001 3", "10012 钢材 1410001 2" }, Rows("select PK||' '||PM||' '||PMDM||' '||JS from HY_PMZK where HPID='1001' order by XH").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             Assert.Equal("11", db.Scalar("select HGJ from HY_HGJK where PK='ZD01.1001.11'"));
             Assert.Equal(3, C<ListView>("lvYD").Items.Count);
         }
