@@ -492,7 +492,7 @@ namespace Ixvonix.Client.AppPages_HY
                 // Each new waybill gets a new hpid from "njf". The handling record PK is
                 // zmlm.hpid.11, with stage "11".
                 Result rr = Srv.bcf.Get("njf", Srv.OnlineUser.StationCode, "");
-                string hpid = rr.Text.Trim();
+                hpid = rr.Text.Trim();
                 string hph = "";
                 drQY["HPID"] = hpid;
                 DataRow drW = dtQY.NewRow();

@@ -73,11 +73,14 @@ namespace Ixvonix.Client.AppPages_HY
             cbxZCLX1.Items.Add("零担");
             cbxZCLX1.SelectedIndex = 0;
             DispYD(dtZYPK);
-            // This needs DispYD to have added at least one item, otherwise Items[0] throws.
-            string hph = lvYD.Items[0].Text;
-            lbYSHM.Text = hph;
-            cbxYDH.Text = hph;
-            DispOneYD(hph);
+            // The first pending waybill is shown; with none the form opens blank.
+            if (lvYD.Items.Count > 0)
+            {
+                string hph = lvYD.Items[0].Text;
+                lbYSHM.Text = hph;
+                cbxYDH.Text = hph;
+                DispOneYD(hph);
+            }
 
             DispFMOS(dtFMOS, "");
         }

@@ -355,11 +355,8 @@ namespace Ixvonix.Client.AppPages_HY
 
         private void lbxPM_DoubleClick(object sender, EventArgs e)
         {
-            // Writes to the cell recorded when the edit began, not to the current cell.
-            dgvGrid[y, x].Value = lbxPM.SelectedItem.ToString();
-            lbxPM.Items.Clear();
-            lbxPM.Visible = false;
-            dgvGrid.Focus();
+            // Takes the name as the Enter pick does, with its goods code.
+            lbxPM_KeyDown(sender, new KeyEventArgs(Keys.Return));
         }
             
 

@@ -296,7 +296,7 @@ namespace HY.Tests
                 }
 
                 Cell(f, 0, 0, "gc");
-                Ui.Key(f, "lbxPM_KeyDown", Keys.Return);
+                Ui.Call(f, "lbxPM_DoubleClick", null, EventArgs.Empty);
                 Cell(f, 0, 2, "mx");
                 Ui.Key(f, "lbxBZ_KeyDown", Keys.Return);
                 Assert.Equal(new object[] { "钢材", "木箱" }, new[] { Grid(f)[0, 0].Value, Grid(f)[2, 0].Value });

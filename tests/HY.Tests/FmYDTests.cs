@@ -108,6 +108,12 @@ namespace HY.Tests
             Assert.Equal("成都东", Text("txtFZ"));
             Assert.Equal(new object[] { "化肥", "煤", null }, new[] { Cell(0, 0), Cell(0, 1), Cell(0, 2) });
             Assert.Equal("10", Cell(1, 5));
+
+            f.Dispose();
+            db.Exec("update HY_ZYPK set PDB = 'N'");
+            Open();
+            Assert.Empty(C<ListView>("lvYD").Items);
+            Assert.Equal(3, C<ListView>("lvFMOS").Items.Count);
         }
 
         [Fact]
@@ -237,9 +243,11 @@ namespace HY.Tests
             Save(DialogResult.Yes);
             C<TextBox>("txtTZZ").Text = "成都二环路";
             Edit(1, 0, "9");
+            Edit(0, 1, "M"); Ui.Key(f, "lbxPM_KeyDown", Keys.Return); Edit(1, 1, "2"); Edit(4, 1, "100");
             Assert.Equal(new[] { "提示: 是否要修改运单？", "成功: 修改数据成功" }, Ui.Boxes(() => Ui.Key(f, "fmYD_KeyDown", Keys.F8), DialogResult.Yes));
             Assert.Equal("成都二环路", db.Scalar("select FRDZ from HY_ZYPK where HPID='1001'"));
             Assert.Equal(9L, db.Scalar("select JS from HY_PMZK where PK='10011'"));
+            Assert.Equal("1001 煤 2", string.Join(" ", Rows("select HPID, PM, JS from HY_PMZK where XH=2 and HPID<>'101'").Rows[0].ItemArray));
             Assert.Equal(DBNull.Value, db.Scalar("select FRDZ from HY_ZYPK where HPID='101'"));
             Assert.Equal(6L, db.Scalar("select JS from HY_PMZK where PK='1011'"));
         }
