@@ -36,7 +36,9 @@ namespace Ixvonix.Client.AppPages_HY
                     printPreviewDialog.Document = printDocument;  //不能少掉这个打印与PrintConpletment的链接
                     this.printPreviewDialog.ShowDialog();
                     // Only on this branch does the document go to the printer after the preview
-                    // closes; the other branch shows the preview alone.
+                    // closes, through a standard controller, as the preview leaves its own on the
+                    // document; the other branch shows the preview alone.
+                    printDocument.PrintController = new StandardPrintController();
                     printDocument.Print();
                 }
                 else
@@ -44,6 +46,7 @@ namespace Ixvonix.Client.AppPages_HY
                     printPreviewDialog.Document = printDocument;
                     this.printPreviewDialog.ShowDialog();
                 }
+                printPreviewDialog.Dispose();
             }
             catch (Exception ex)
             {

@@ -77,15 +77,6 @@ namespace HY.Tests
             return Ui.Boxes(() => Ui.Key(f, "fmYD_KeyDown", Keys.F8), answers);
         }
 
-        /// <summary>The jobs the default printer (cups-pdf) has received.</summary>
-        private static int PrinterJobs()
-        {
-            var lp = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W all -o") { UseShellExecute = false, RedirectStandardOutput = true });
-            string text = lp.StandardOutput.ReadToEnd();
-            lp.WaitForExit();
-            return text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
-        }
-
         private static string[] Column(DataGridView g, string name)
         {
             return g.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[name].Value)).ToArray();
@@ -228,15 +219,15 @@ namespace HY.Tests
                     }
                 };
                 timer.Start();
-                int jobs = PrinterJobs();
+                int jobs = Ui.PrinterJobs();
                 Ui.Key(f, "fmYD_KeyDown", Keys.F10);
                 Assert.Equal(1, pages);
-                Assert.Equal(jobs, PrinterJobs());
+                Assert.Equal(jobs, Ui.PrinterJobs());
                 F<Button>(f, "btnPrint").PerformClick();
                 timer.Stop();
                 Assert.Equal(new[] { "PrintPreviewDialog", "PrintPreviewDialog" }, shown);
                 Assert.Equal(3, pages);
-                Assert.Equal(jobs + 1, PrinterJobs());
+                Assert.Equal(jobs + 1, Ui.PrinterJobs());
             }
         }
 

@@ -302,13 +302,15 @@ namespace HY.Tests
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) => { foreach (Form o in Application.OpenForms.Cast<Form>().Where(o => o is PrintPreviewDialog).ToList()) o.Close(); };
             timer.Start();
+            int jobs = Ui.PrinterJobs();
             var boxes = Ui.Boxes(() => Ui.Key(f, "fmYD_KeyDown", Keys.F10));
             Assert.Empty(boxes);
             Assert.Equal(1, pages);
-            C<PrintPreviewDialog>("printPreviewDialog").Dispose();
+            Assert.Equal(jobs, Ui.PrinterJobs());
             Assert.Empty(Ui.Boxes(() => C<Button>("btnPrint").PerformClick()));
             timer.Stop();
             Assert.Equal(3, pages);
+            Assert.Equal(jobs + 1, Ui.PrinterJobs());
         }
 
         [Fact]

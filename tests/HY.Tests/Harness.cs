@@ -101,6 +101,15 @@ namespace HY.Tests
             return ((Control)typeof(ToolTip).GetField("tooltip_window", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tip)).Text;
         }
 
+        /// <summary>The jobs the default printer (cups-pdf) has received.</summary>
+        public static int PrinterJobs()
+        {
+            var lp = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W all -o") { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = lp.StandardOutput.ReadToEnd();
+            lp.WaitForExit();
+            return text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
+        }
+
         public static void Pump()
         {
             for (int i = 0; i < 5; i++) Application.DoEvents();
