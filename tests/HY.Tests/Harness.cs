@@ -27,7 +27,7 @@ namespace HY.Tests
             PrintFolder = Path.Combine(dir, "print");
             Srv.Configuration["Database"] = File;
             Srv.Configuration["PrintFolder"] = PrintFolder;
-            Query("select 1");
+            new AppServer().Find("jfcz", "", "");
         }
 
         public int Exec(string sql, params object[] values)
@@ -53,8 +53,6 @@ namespace HY.Tests
 
         private SqliteConnection Open()
         {
-            if (!System.IO.File.Exists(File))
-                new AppServer().Find("jfcz", "", "");
             var con = new SqliteConnection("Data Source=" + File + ";Version=3");
             con.Open();
             return con;
