@@ -750,7 +750,7 @@ namespace Ixvonix.Client.AppPages_HY {
 
         private void dataGridView1_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e) {
             // Draws a 1-based row number at the row's left edge, 6 px in from its top-left corner.
-            e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font, Brushes.Black, e.RowBounds.Location.X + 6, e.RowBounds.Location.Y + 6);
+            e.Graphics.DrawString((e.RowIndex + 1).ToString(), dataGridView1.DefaultCellStyle.Font, Brushes.Black, e.RowBounds.Location.X + 6, e.RowBounds.Location.Y + 6);
         }
 
         private void m_KSSJ_Validating(object sender, CancelEventArgs e) {

@@ -252,7 +252,8 @@ namespace Ixvonix.Client.AppPages_HY
                     }
                     catch
                     {
-                        dataGridView1.Rows[i].Cells["szl"].Value = 0;
+                        // A double, so that the cell then takes a weight with a fraction.
+                        dataGridView1.Rows[i].Cells["szl"].Value = 0.0;
                     }
 
 
@@ -575,11 +576,11 @@ namespace Ixvonix.Client.AppPages_HY
             dr[0]["zyr"] = Srv.OnlineUser.UserName;
             dr[0]["zyrq"] = mtb_zyrq.Text;
             dr[0]["bz"] = mtb_hcbz.Text.Trim();
-            // Seal or tarpaulin text. Spaces and CRLF are removed, and what remains must be a run
-            // of equal-length codes, either all 5 or all 7 characters.
+            // Seal or tarpaulin text. Spaces and line breaks are removed, and what remains must be a
+            // run of equal-length codes, either all 5 or all 7 characters.
             string aa = tb_sfpb.Text;
             string bb = aa.Replace(" ", "");
-            string cc = bb.Replace("\r\n", "");
+            string cc = bb.Replace(Environment.NewLine, "");
             if (cc.Length > 0)
             {
                 // Lengths divisible by both, such as 35, are read as 5-character codes because

@@ -14,10 +14,14 @@ namespace Ixvonix.Client.AppPages_HY
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             string page = args.Length > 0 ? args[0] : "Form1";
-            if (page == "CYB") Application.Run(new CYB());
-            else if (page == "fmYD") Application.Run(new fmYD());
-            else if (page == "fmYD1") Application.Run(new fmYD1());
-            else Application.Run(new Form1());
+            Form form;
+            if (page == "CYB") form = new CYB();
+            else if (page == "fmYD") form = new fmYD();
+            else if (page == "fmYD1") form = new fmYD1();
+            else form = new Form1();
+            // The shell showed each page in its full-size main window.
+            form.WindowState = FormWindowState.Maximized;
+            Application.Run(form);
         }
     }
 }

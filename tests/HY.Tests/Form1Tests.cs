@@ -212,6 +212,33 @@ namespace HY.Tests
             }
         }
 
+        static void Type(DataGridView grid, int row, string column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+            Ui.Pump();
+        }
+
+        [Fact]
+        public void AFractionalWeightTypedAfterThePiecesIsTaken()
+        {
+            var db = Seed();
+            using (var f = Open())
+            {
+                Enter(f, "A0000000001");
+                var grid = Ui.Field<DataGridView>(f, "dataGridView1");
+                Type(grid, 0, "sjs", "3");
+                Type(grid, 0, "szl", "9000.5");
+                Assert.False(grid.IsCurrentCellInEditMode);
+                Assert.Equal("9000.5", grid.Rows[5].Cells[6].Value);
+
+                Ui.Boxes(() => Ui.Field<Button>(f, "btn_bc").PerformClick());
+                Assert.Equal(9000.5, Convert.ToDouble(db.Scalar("select HJZL from HY_ZYPK where HPID = '101'")));
+            }
+        }
+
         [Fact]
         public void CountCellsRejectWhatIsNotANumber()
         {
@@ -250,7 +277,7 @@ namespace HY.Tests
                 Ui.Field<Control>(f, "mtb_ch").Text = "1234567";
                 Ui.Field<Control>(f, "mtb_cz").Text = "C64";
                 Ui.Field<Control>(f, "mtb_hqhw").Text = "一号货位";
-                Ui.Field<Control>(f, "tb_sfpb").Text = "ab123 CD456\r\nEF789";
+                Ui.Field<Control>(f, "tb_sfpb").Text = "ab123 CD456" + Environment.NewLine + "EF789";
                 Ui.Field<Control>(f, "mtb_xh2").Text = "new00002";
                 Count(f, 0, "3", "1200.5");
                 Count(f, 1, "5", "800");
@@ -315,7 +342,7 @@ namespace HY.Tests
             {
                 Enter(f, "A0000000001");
                 Count(f, 0, "3", "1000");
-                Ui.Field<Control>(f, "tb_sfpb").Text = "abcdefg 1234567";
+                Ui.Field<Control>(f, "tb_sfpb").Text = "abcdefg 1234567" + Environment.NewLine;
                 Ui.Boxes(() => Ui.Field<Button>(f, "btn_bc").PerformClick());
                 Assert.Equal("ABCDEFG,1234567,,2", string.Join(",", db.Query("select SFPB1, SFPB2, SFPB3, SFPBS from HY_ZYPK where HPID = '101'").Rows[0].ItemArray));
 
@@ -326,6 +353,27 @@ namespace HY.Tests
                 Ui.Boxes(() => Ui.Field<Button>(f, "btn_bc").PerformClick());
                 Assert.Equal("ABCDEFG,1234567,,0", string.Join(",", db.Query("select SFPB1, SFPB2, SFPB3, SFPBS from HY_ZYPK where HPID = '101'").Rows[0].ItemArray));
             }
+        }
+
+        [Fact]
+        public void TheStartedPageIsShownMaximized()
+        {
+            Seed();
+            FormWindowState? state = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var page = Application.OpenForms.OfType<Form1>().FirstOrDefault();
+                if (page == null || !page.Visible) return;
+                timer.Stop();
+                state = page.WindowState;
+                page.Close();
+            };
+            timer.Start();
+            typeof(Form1).Assembly.GetType("Ixvonix.Client.AppPages_HY.Program")
+                .GetMethod("Main", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { new[] { "Form1" } });
+            timer.Dispose();
+            Assert.Equal(FormWindowState.Maximized, state);
         }
 
         [Fact]
