@@ -779,7 +779,8 @@ namespace Ixvonix.Client.AppPages_HY
                             // Copies ask "njf" with zmlm, while the first waybill used the station
                             // code.
                             Result Re1 = Srv.bcf.Get("njf", zmlm, "");
-                            hpid = Re1.Text.Trim();
+                            // The copy's id is local: the hpid field keeps the id of the waybill shown.
+                            string hpid = Re1.Text.Trim();
                             drNQY["HPID"] = hpid;
 
                             DataRow drNQY_Clone = dtJF.NewRow();

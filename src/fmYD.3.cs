@@ -317,7 +317,8 @@ namespace Ixvonix.Client.AppPages_HY
                     if (this.lbxPM.Items.Count > 0)
                     {
                         this.lbxPM.Visible = true;
-                        this.lbxPM.Focus();
+                        // The grid takes the focus back when the edit has ended; the list takes it after that.
+                        this.BeginInvoke((MethodInvoker)delegate { this.lbxPM.Focus(); });
                         this.lbxPM.SelectedIndex = 0;
                     }
                     else
@@ -351,7 +352,8 @@ namespace Ixvonix.Client.AppPages_HY
                     {
                         this.lbxBZ.Visible = true;
                         this.lbxBZ.SelectedIndex = 0;
-                        this.lbxBZ.Focus();
+                        // The grid takes the focus back when the edit has ended; the list takes it after that.
+                        this.BeginInvoke((MethodInvoker)delegate { this.lbxBZ.Focus(); });
                     }
                     else
                     {

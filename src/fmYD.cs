@@ -154,6 +154,8 @@ namespace Ixvonix.Client.AppPages_HY
         private void 删除数据ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             xhs.Clear();
+            // The right-click leaves the current cell in edit; its editor would write the old text back.
+            dgvGrid.EndEdit();
 
             if (dgvGrid.SelectedRows.Count == dgvGrid.Rows.Count)
             {

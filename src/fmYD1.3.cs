@@ -269,7 +269,8 @@ namespace Ixvonix.Client.AppPages_HY
                     if (lbxPM.Items.Count > 0)
                     {
                         lbxPM.Visible = true;
-                        lbxPM.Focus();
+                        // The grid takes the focus back when the edit has ended; the list takes it after that.
+                        this.BeginInvoke((MethodInvoker)delegate { lbxPM.Focus(); });
                         lbxPM.SelectedIndex = 0;
                     }
                     else
@@ -310,7 +311,8 @@ namespace Ixvonix.Client.AppPages_HY
                     {
                         lbxBZ.Visible = true;
                         lbxBZ.SelectedIndex = 0;
-                        lbxBZ.Focus();
+                        // The grid takes the focus back when the edit has ended; the list takes it after that.
+                        this.BeginInvoke((MethodInvoker)delegate { lbxBZ.Focus(); });
                     }
                     else
                     {
@@ -419,6 +421,8 @@ namespace Ixvonix.Client.AppPages_HY
         private void cbxJHH_KeyUp(object sender, KeyEventArgs e)
         {
             // Lists the period's plan numbers that contain the typed text, under the box.
+            // The Enter with which cbxJHH_KeyDown took a plan leaves the list hidden.
+            if (e.KeyData == Keys.Return) return;
             this.lbxJHH.Left = splitContainer1.Location.X + this.cbxJHH.Location.X;
             this.lbxJHH.Top = splitContainer1.Location.Y + this.cbxJHH.Location.Y + this.cbxJHH.Height - 1;
             this.lbxJHH.Items.Clear();

@@ -101,7 +101,7 @@ namespace Ixvonix.Client.AppPages_HY
         private void WritePMZK(string hpid)
         {
             // The goods lines of one waybill in xh order, so that table row i is grid row i.
-            Result rt = Srv.bcf.Save("jfzmpym", zmlm, "", new object[] { "HY_PMZK", "select * from HY_PMZK where hpid='" + hpid.Replace("'", "''") + "' order by xh" });
+            Result rt = Srv.bcf.Save("jfzmpym", zmlm, "", new object[] { "HY_PMZK", "select * from HY_PMZK where hpid=@p0 order by xh", hpid });
             dtPMZK = (DataTable)rt.Data;
         }
         private void DispYD(DataTable dtZYPKI)
@@ -219,6 +219,8 @@ namespace Ixvonix.Client.AppPages_HY
         {
             string strTS;
             xhs.Clear();
+            // The right-click leaves the current cell in edit; its editor would write the old text back.
+            dgvGrid.EndEdit();
             if (dgvGrid.SelectedRows.Count == dgvGrid.Rows.Count)
             {
                 DialogResult dr = MessageBox.Show("确定删除所有数据？", "警告", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);

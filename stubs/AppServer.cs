@@ -56,7 +56,7 @@ namespace Ixvonix.Client.PresentationService
                 string sql = Convert.ToString(args[1]);
                 if (!sql.TrimStart().StartsWith("select", StringComparison.OrdinalIgnoreCase))
                     return new Result { Status = false, Text = "只接受查询语句" };
-                try { return Ok(Query(Convert.ToString(args[0]).ToUpper(), sql)); }
+                try { return Ok(Query(Convert.ToString(args[0]).ToUpper(), sql, args.Skip(2).ToArray())); }
                 catch (Exception ex) { return new Result { Status = false, Text = ex.Message }; }
             }
             if (manager == "jfzmdbm" || manager == "Tjhqj" || manager == "yh5Mgr")

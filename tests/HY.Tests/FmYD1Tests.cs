@@ -155,6 +155,28 @@ namespace HY.Tests
         }
 
         [Fact]
+        public void TheGoodsAndPackingListsStayOpenUntilANameIsTaken()
+        {
+            var db = Seed();
+            db.Exec("insert into PG_PM values ('木材','MC','1330003','')");
+            using (var f = Open())
+            {
+                f.Activate();
+                PickPlan(f, 0);
+                Ui.Type(Grid(f)[0, 1], "M");
+                var pm = F<ListBox>(f, "lbxPM");
+                Assert.True(pm.Visible && pm.Focused);
+                pm.SelectedIndex = 1;
+                Ui.Key(f, "lbxPM_KeyDown", Keys.Return);
+                Ui.Type(Grid(f)[2, 1], "mx");
+                Assert.True(F<ListBox>(f, "lbxBZ").Focused);
+                Ui.Key(f, "lbxBZ_KeyDown", Keys.Return);
+                Assert.Equal(new[] { "消息: 保存数据成功" }, F8(f));
+                Assert.Equal("木材 1330003 木箱", string.Join(" ", db.Query("select PM, PMDM, BAOZ from HY_PMZK where HPID='101' and XH=2").Rows[0].ItemArray));
+            }
+        }
+
+        [Fact]
         public void ModifyingAWaybillSavesItsHeaderAndGoodsLines()
         {
             var db = Seed();
@@ -185,16 +207,19 @@ namespace HY.Tests
             {
                 Enter(f, "J26120000021");
                 var g = Grid(f);
-                g.ClearSelection();
-                g[3, 0].Selected = true;
+                // the right-click leaves the current cell in edit; its clear holds when the edit ends
+                Cell(f, 0, 3, "300");
+                g.CurrentCell = g[3, 0];
+                g.BeginEdit(true);
                 Assert.Equal(new[] { "警告: 确定删除选定数据？" }, Ui.Boxes(() => F<ToolStripMenuItem>(f, "删除数据ToolStripMenuItem").PerformClick(), Yes));
+                g.EndEdit();
                 Assert.Null(g[3, 0].Value);
                 g.ClearSelection();
                 g.Rows[1].Selected = true;
                 Ui.Boxes(() => F<ToolStripMenuItem>(f, "删除数据ToolStripMenuItem").PerformClick(), Yes);
                 Assert.Null(g[0, 1].Value);
                 F8(f, Yes, OK);
-                Assert.Equal(new object[] { "501" }, db.Query("select PK from HY_PMZK where HPID='50'").Rows.Cast<DataRow>().Select(r => r[0]));
+                Assert.Equal("501 0", string.Join(" ", db.Query("select PK, BJJE from HY_PMZK where HPID='50'").Rows[0].ItemArray));
             }
         }
 
@@ -304,6 +329,8 @@ namespace HY.Tests
                 Assert.Equal(new object[] { "J2612000001" }, F<ListBox>(f, "lbxJHH").Items.Cast<object>());
                 Ui.Key(f, "cbxJHH_KeyDown", Keys.Return);
                 Assert.Equal("J2612000001", F<ComboBox>(f, "cbxJHH").Text);
+                Ui.Key(f, "cbxJHH_KeyUp", Keys.Return);
+                Assert.False(F<ListBox>(f, "lbxJHH").Visible);
             }
         }
 

@@ -182,6 +182,23 @@ namespace HY.Tests
         }
 
         [Fact]
+        public void TheGoodsListStaysOpenUntilANameIsTakenWithEnter()
+        {
+            db.Exec("insert into PG_PM values ('木材','MC','0210001','021')");
+            Open();
+            f.Activate();
+            PickPlan(P1);
+            Edit(1, 0, "3"); Edit(4, 0, "1000");
+            Ui.Type(Grid[0, 1], "M");
+            ListBox pm = C<ListBox>("lbxPM");
+            Assert.True(pm.Visible && pm.Focused);
+            pm.SelectedIndex = 1;
+            Ui.Key(f, "lbxPM_KeyDown", Keys.Return);
+            Save(DialogResult.Yes);
+            Assert.Equal("木材 0210001", string.Join(" ", Rows("select PM, PMDM from HY_PMZK where HPID='1001' and XH=2").Rows[0].ItemArray));
+        }
+
+        [Fact]
         public void SavingCopiesNumbersThemOnFromThePlan()
         {
             Open();
@@ -193,6 +210,11 @@ namespace HY.Tests
             Assert.Equal(new[] { P1 + "2 1001", P1 + "3 1002" }, Rows("select HPH||' '||HPID from HY_ZYPK where JHYH=@p0 and length(HPID)=4 order by HPH", P1).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             Assert.Equal(4L, db.Scalar("select count(*) from HY_PMZK where HPID in ('1001','1002')"));
             Assert.Equal(2L, db.Scalar("select count(*) from HY_HGJK where HGJ='11'"));
+
+            // a line added afterwards belongs to the waybill shown, the first
+            Edit(0, 2, "HF"); Ui.Key(f, "lbxPM_KeyDown", Keys.Return); Edit(1, 2, "1"); Edit(4, 2, "100");
+            Ui.Boxes(() => Ui.Key(f, "fmYD_KeyDown", Keys.F8), DialogResult.Yes);
+            Assert.Equal(P1 + "2 1001", string.Join(" ", Rows("select HPH, HPID from HY_PMZK where XH=3").Rows[0].ItemArray));
         }
 
         [Theory]
@@ -277,13 +299,19 @@ namespace HY.Tests
         public void TheGridMenuClearsCellsAndDeletesGoodsLines()
         {
             Open();
+            Edit(3, 0, "300");
+            Grid.CurrentCell = Grid[3, 0];
+            Grid.BeginEdit(true);
+            Ui.Boxes(() => Ui.Call(f, "删除数据ToolStripMenuItem_Click", null, EventArgs.Empty), DialogResult.Yes);
+            Grid.EndEdit();
+            Assert.Null(Cell(3, 0));
             Grid.ClearSelection();
             Grid.Rows[1].Selected = true;
             Assert.Equal(new[] { "警告: 确定删除选定数据？" }, Ui.Boxes(() => Ui.Call(f, "删除数据ToolStripMenuItem_Click", null, EventArgs.Empty), DialogResult.Yes));
             Assert.Null(Cell(0, 1));
             Assert.Equal("化肥", Cell(0, 0));
             Save(DialogResult.Yes);
-            Assert.Equal(new object[] { "1011" }, Rows("select PK from HY_PMZK where HPID='101'").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
+            Assert.Equal(new object[] { "1011 0.0" }, Rows("select PK||' '||BJJE from HY_PMZK where HPID='101'").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
 
             Grid.ClearSelection();
             Grid[3, 6].Selected = true; Grid[0, 6].Selected = true;

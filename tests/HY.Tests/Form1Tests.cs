@@ -212,15 +212,6 @@ namespace HY.Tests
             }
         }
 
-        static void Type(DataGridView grid, int row, string column, string text)
-        {
-            grid.CurrentCell = grid.Rows[row].Cells[column];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = text;
-            grid.EndEdit();
-            Ui.Pump();
-        }
-
         [Fact]
         public void AFractionalWeightTypedAfterThePiecesIsTaken()
         {
@@ -229,8 +220,8 @@ namespace HY.Tests
             {
                 Enter(f, "A0000000001");
                 var grid = Ui.Field<DataGridView>(f, "dataGridView1");
-                Type(grid, 0, "sjs", "3");
-                Type(grid, 0, "szl", "9000.5");
+                Ui.Type(grid.Rows[0].Cells["sjs"], "3");
+                Ui.Type(grid.Rows[0].Cells["szl"], "9000.5");
                 Assert.False(grid.IsCurrentCellInEditMode);
                 Assert.Equal("9000.5", grid.Rows[5].Cells[6].Value);
 

@@ -108,6 +108,18 @@ namespace HY.Tests
             return text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
         }
 
+        /// <summary>Types into a grid cell through the grid's own editor: focus, current cell, BeginEdit, the editor's text, EndEdit.</summary>
+        public static void Type(DataGridViewCell cell, string text)
+        {
+            DataGridView grid = cell.DataGridView;
+            grid.Focus();
+            grid.CurrentCell = cell;
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+            Pump();
+        }
+
         public static void Pump()
         {
             for (int i = 0; i < 5; i++) Application.DoEvents();
