@@ -358,11 +358,14 @@ namespace Ixvonix.Client.AppPages_HY
         {
             // y and x hold the grid cell being edited; the chosen list entry is written into that
             // cell.
+            // Mono raises this once more after a double-click has cleared the list; nothing is selected then.
+            if (lbxBZ.SelectedItem == null) return;
             dgvGrid[y, x].Value = lbxBZ.SelectedItem.ToString();
         }
 
         private void lbxPM_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (lbxPM.SelectedItem == null) return;
             dgvGrid[y, x].Value = lbxPM.SelectedItem.ToString();
         }
 

@@ -375,11 +375,14 @@ public partial class fmYD1 : Form
     {
         // x and y hold the current grid row and column. The indexer takes the column first, hence
         // [y, x].
+        // Mono raises this once more after a double-click has cleared the list; nothing is selected then.
+        if (lbxBZ.SelectedItem == null) return;
         dgvGrid[y, x].Value = lbxBZ.SelectedItem.ToString();
     }
     
     private void lbxPM_SelectedIndexChanged(object sender, EventArgs e)
     {
+        if (lbxPM.SelectedItem == null) return;
         dgvGrid[y, x].Value = lbxPM.SelectedItem.ToString();
     }
     

@@ -177,6 +177,26 @@ namespace HY.Tests
         }
 
         [Fact]
+        public void ADoubleClickInThePackingAndGoodsListsTakesTheName()
+        {
+            var db = Seed();
+            using (var f = Open())
+            {
+                f.Activate();
+                PickPlan(f, 0);
+                Ui.Type(Grid(f)[2, 1], "mx");
+                ListBox bz = F<ListBox>(f, "lbxBZ"), pm = F<ListBox>(f, "lbxPM");
+                Ui.DoubleClick(bz, 0);
+                Ui.Type(Grid(f)[0, 1], "GC");
+                Ui.DoubleClick(pm, 0);
+                Assert.Equal("钢材 木箱", Grid(f)[0, 1].Value + " " + Grid(f)[2, 1].Value);
+                Assert.False(bz.Visible || pm.Visible);
+                Assert.Equal(new[] { "消息: 保存数据成功" }, F8(f));
+                Assert.Equal("钢材 1220002 木箱", string.Join(" ", db.Query("select PM, PMDM, BAOZ from HY_PMZK where HPID='101' and XH=2").Rows[0].ItemArray));
+            }
+        }
+
+        [Fact]
         public void ModifyingAWaybillSavesItsHeaderAndGoodsLines()
         {
             var db = Seed();

@@ -199,6 +199,24 @@ namespace HY.Tests
         }
 
         [Fact]
+        public void ADoubleClickInThePackingAndGoodsListsTakesTheName()
+        {
+            Open();
+            f.Activate();
+            PickPlan(P1);
+            Edit(1, 0, "3"); Edit(4, 0, "1000");
+            Ui.Type(Grid[2, 1], "zd");
+            ListBox bz = C<ListBox>("lbxBZ"), pm = C<ListBox>("lbxPM");
+            Ui.DoubleClick(bz, 0);
+            Ui.Type(Grid[0, 1], "M");
+            Ui.DoubleClick(pm, 0);
+            Assert.Equal("煤 纸袋", Cell(0, 1) + " " + Cell(2, 1));
+            Assert.False(bz.Visible || pm.Visible);
+            Save(DialogResult.Yes);
+            Assert.Equal("煤 0110001 纸袋", string.Join(" ", Rows("select PM, PMDM, BAOZ from HY_PMZK where HPID='1001' and XH=2").Rows[0].ItemArray));
+        }
+
+        [Fact]
         public void SavingCopiesNumbersThemOnFromThePlan()
         {
             Open();

@@ -120,6 +120,16 @@ namespace HY.Tests
             Pump();
         }
 
+        /// <summary>A double-click on a list item as Mono's ListBox takes it: mouse down and up with two clicks on the item.</summary>
+        public static void DoubleClick(ListBox list, int index)
+        {
+            System.Drawing.Rectangle r = list.GetItemRectangle(index);
+            var e = new MouseEventArgs(MouseButtons.Left, 2, r.X + 2, r.Y + 2, 0);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { e });
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { e });
+            Pump();
+        }
+
         public static void Pump()
         {
             for (int i = 0; i < 5; i++) Application.DoEvents();
