@@ -125,8 +125,8 @@ namespace HY.Tests
         {
             System.Drawing.Rectangle r = list.GetItemRectangle(index);
             var e = new MouseEventArgs(MouseButtons.Left, 2, r.X + 2, r.Y + 2, 0);
-            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { e });
-            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { e });
+            Call(list, "OnMouseDown", e);
+            Call(list, "OnMouseUp", e);
             Pump();
         }
 
