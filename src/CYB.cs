@@ -710,6 +710,11 @@ namespace Ixvonix.Client.AppPages_HY {
                     zl_hj = zl_hj + zl;
                 }
             }
+            // A failed query returns no table: its reason is shown and the last result stays.
+            if (dt_cyb == null) {
+                MessageBox.Show(rs.Text, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // Batch count is the number of returned rows, one row per consignment.
             mtb_ts.Text = dt_cyb.Rows.Count.ToString();
             mtb_hjjs.Text = js_hj.ToString();

@@ -20,8 +20,14 @@ namespace Ixvonix.Client.PresentationService
         {
             args = Flatten(args);
             if (manager == "HyzyMgr" && op == "CYB")
-                return Ok(Query("HY_CYB", "select * from HY_CYB where zmlm=@p0 and brgwmc like @p1"
-                    + " and strftime('%Y%m%d %H:%M', brrq) between @p2 and @p3", station, args[0], args[1], args[2]));
+            {
+                try
+                {
+                    return Ok(Query("HY_CYB", "select * from HY_CYB where zmlm=@p0 and brgwmc like @p1"
+                        + " and strftime('%Y%m%d %H:%M', brrq) between @p2 and @p3", station, args[0], args[1], args[2]));
+                }
+                catch (Exception ex) { return new Result { Status = false, Text = ex.Message }; }
+            }
             if (manager == "HyzyMgr" && op == "ZYPK")
                 return Ok(Query("HY_ZYPK", "select * from HY_ZYPK where ZMLM=@p0 and (" + args[0] + ")", station));
             if (manager == "Tjhqj" && op == "FMOS")

@@ -56,7 +56,7 @@ namespace HY.Tests
         [Fact]
         public void QueryListsTheDaysRegistrationsWithTotals()
         {
-            Seed();
+            var db = Seed();
             using (var f = Open("货运室"))
             {
                 Ui.Key(f, "CYB_KeyDown", Keys.F1);
@@ -67,6 +67,11 @@ namespace HY.Tests
                 var grid = Ui.Field<DataGridView>(f, "dataGridView1");
                 using (var picture = new System.Drawing.Bitmap(grid.Width, grid.Height))
                     grid.DrawToBitmap(picture, grid.ClientRectangle);
+
+                db.Exec("drop view HY_CYB");
+                var boxes = Ui.Boxes(() => Ui.Key(f, "CYB_KeyDown", Keys.F1));
+                Assert.StartsWith("错误: ", boxes.Single());
+                Assert.Equal("2 8 3.5", Totals(f));
             }
         }
 
