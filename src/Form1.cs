@@ -44,6 +44,8 @@ namespace Ixvonix.Client.AppPages_HY
         /// the wagon number.
         /// </summary>
         int counter = 0;
+        // Set while the save runs again after a concurrency conflict, so it runs again once only.
+        bool retrying = false;
 
         public Form1()
         {
@@ -297,12 +299,12 @@ namespace Ixvonix.Client.AppPages_HY
             
             
             
-            // Reloads the day's ticket table. Its matching row is the one that u_zypk edits and
-            // that is sent back as the first table of the save.
+            // Reloads the day's ticket table. The typed number must be that of the loaded ticket
+            // (hpid1), whose row u_zypk edits and which is sent back as the first table of the save.
             rs_hqhw = Srv.bcf.Remove("jfpmzk", zmlm, "Y", "");
             dt_hqhw = new DataTable();
             dt_hqhw = ((System.Collections.Generic.List<System.Data.DataTable>)rs_hqhw.Data)[0];
-            System.Data.DataRow[] dr = dt_hqhw.Select("hph='" + sqlStr(cb_hph.Text.Trim()) + "'");
+            System.Data.DataRow[] dr = dt_hqhw.Select("hph='" + sqlStr(cb_hph.Text.Trim()) + "' and hpid='" + sqlStr(hpid1) + "'");
             if (dr.Length > 0)
             {
                 tname = "HY_JZXZK";
@@ -489,9 +491,8 @@ namespace Ixvonix.Client.AppPages_HY
                     hgjrow["ZYDD"] = Srv.OnlineUser.Gwmc;
                     hgjrow["ZYDB"] = Srv.OnlineUser.bb;
                     dt_gjk.Rows.Add(hgjrow);
-                    // test is left over from the last u_zypk run. It is "错误" only when the seal
-                    // text had characters but fit neither 5- nor 7-character codes. An empty seal
-                    // field leaves test unchanged.
+                    // test is set by the u_zypk run above. It is "错误" only when the seal text had
+                    // characters but fit neither up to six 5- nor up to six 7-character codes.
                     if (test != "错误")
                     {
                         tname = "HY_PMZK";
@@ -516,12 +517,13 @@ namespace Ixvonix.Client.AppPages_HY
                         // containers, stage record, goods lines.
                         System.Data.DataTable[] dt = new DataTable[4] { dt_hqhw, dt_jzxzk1, dt_gjk, dt_pmzk };
                         rs_nj = Srv.bcf.Save("jfzmdbm", Srv.OnlineUser.StationCode, "", dt);
-                        // On this exact concurrency message the whole save runs again, reloading
-                        // fresh rows. There is no retry limit, so if the conflict persists the
-                        // clicks repeat.
-                        if (rs_nj.Text == "存储数据失败写入数据库异常!\r\n违反并发性: UpdateCommand 影响了预期 1 条记录中的 0 条。")
+                        // On this exact concurrency message the whole save runs again, once, reloading
+                        // fresh rows. A conflict that persists is then shown like any other failure.
+                        if (rs_nj.Text == "存储数据失败写入数据库异常!\r\n违反并发性: UpdateCommand 影响了预期 1 条记录中的 0 条。" && !retrying)
                         {
+                            retrying = true;
                             this.btn_bc.PerformClick();
+                            retrying = false;
                         }
                         else
                         {
@@ -581,17 +583,17 @@ namespace Ixvonix.Client.AppPages_HY
             string aa = tb_sfpb.Text;
             string bb = aa.Replace(" ", "");
             string cc = bb.Replace(Environment.NewLine, "");
+            test = "正确";
             if (cc.Length > 0)
             {
-                // Lengths divisible by both, such as 35, are read as 5-character codes because
-                // this branch is tested first.
-                if (cc.Length % 5 == 0)
+                // Lengths divisible by both, such as 35, are read as 5-character codes only when
+                // they make at most six codes; 35 is read as five 7-character codes.
+                if (cc.Length % 5 == 0 && cc.Length <= 30)
                 {
                     test = "正确";
                     double ss = 0;
                     // At most six codes: 30 characters of 5-character codes or 42 of 7-character
-                    // codes. Longer input keeps ss at 0, which leaves the sfpb fields unchanged
-                    // and stores a count of 0.
+                    // codes. Longer input fits neither branch and is refused below.
                     if (cc.Length <= 30)
                     {
                         // Example: 15 characters give ss = 3, so the text is cut into 0–4, 5–9 and
@@ -661,7 +663,7 @@ namespace Ixvonix.Client.AppPages_HY
                     // The number of seal codes stored with the ticket.
                     dr[0]["sfpbs"] = ss;
                 }
-                else if (cc.Length % 7 == 0)
+                else if (cc.Length % 7 == 0 && cc.Length <= 42)
                 {
                     test = "正确";
                     double ss = 0;
@@ -1953,8 +1955,8 @@ namespace Ixvonix.Client.AppPages_HY
                         
             rs = Srv.bcf.Remove("HYSfhMgr", zmlm, "Y",dtp1);
                        
-            // Indexing [0] throws before the null check if the server returns no data list.
-            dt_zypk1 = ((System.Collections.Generic.List<System.Data.DataTable>)rs.Data)[0];
+            // No data list from the server leaves the table null and shows the message below.
+            dt_zypk1 = rs.Data == null ? null : ((System.Collections.Generic.List<System.Data.DataTable>)rs.Data)[0];
            
             dgv_yd.DataSource = dt_zypk1;
             if (dt_zypk1 != null)

@@ -311,22 +311,37 @@ namespace HY.Tests
 
                 Enter(f, "A0000000001");
                 Count(f, 0, "3", "1000");
+                Ui.Field<ComboBox>(f, "cb_hph").Text = "A0000000002";
+                Assert.Equal(new[] { "警告: 该货票号不存在!" }, Ui.Boxes(() => Ui.Field<Button>(f, "btn_bc").PerformClick()));
+                Assert.Equal(0L, db.Scalar("select count(*) from HY_HGJK"));
+
+                Enter(f, "A0000000001");
+                Count(f, 0, "3", "1000");
                 Ui.Field<Control>(f, "tb_sfpb").Text = "AB12";
                 Assert.Empty(Ui.Boxes(() => Ui.Field<Button>(f, "btn_bc").PerformClick()));
                 Assert.Equal("施封号/蓬布号输入不正确", Ui.Tip(f));
                 Assert.Equal(0L, db.Scalar("select count(*) from HY_HGJK"));
+                Ui.Field<Control>(f, "tb_sfpb").Text = "";
+                Assert.Equal(new[] { "数据提交至数据库: 存储数据成功!" }, Ui.Boxes(() => Ui.Field<Button>(f, "btn_bc").PerformClick()));
+                Assert.Equal(1L, db.Scalar("select count(*) from HY_HGJK"));
 
-                db.Exec("insert into HY_HGJK (PK, HPID, ZMLM, HGJ) values ('ZD01.101.16', '101', 'ZD01', '16')");
+                Enter(f, "A0000000001");
+                Count(f, 0, "3", "1000");
                 Ui.Field<Control>(f, "tb_sfpb").Text = "ABCDEFG1234567";
                 var boxes = Ui.Boxes(() => Ui.Field<Button>(f, "btn_bc").PerformClick());
                 Assert.StartsWith("数据提交至数据库: 存储数据失败写入数据库异常!\r\n", boxes.Single());
                 Assert.Equal("J001", Text(f, "mtb_jhyh"));
                 Assert.Equal(DBNull.Value, db.Scalar("select SFPB1 from HY_ZYPK where HPID = '101'"));
+
+                db.Exec("delete from HY_HGJK");
+                db.Exec("create trigger conflict before update on HY_ZYPK begin select raise(ignore); end");
+                boxes = Ui.Boxes(() => Ui.Field<Button>(f, "btn_bc").PerformClick());
+                Assert.Equal("数据提交至数据库: 存储数据失败写入数据库异常!\r\n违反并发性: UpdateCommand 影响了预期 1 条记录中的 0 条。", boxes.Single());
             }
         }
 
         [Fact]
-        public void SevenCharacterSealsSplitAndOverlongSealsKeepTheFields()
+        public void SevenCharacterSealsSplitAndOverlongSealsAreRefused()
         {
             var db = Seed();
             using (var f = Open())
@@ -340,9 +355,17 @@ namespace HY.Tests
                 db.Exec("delete from HY_HGJK");
                 Enter(f, "A0000000001");
                 Count(f, 0, "3", "1000");
-                Ui.Field<Control>(f, "tb_sfpb").Text = new string('X', 35);
+                Ui.Field<Control>(f, "tb_sfpb").Text = "1234567" + new string('X', 28);
                 Ui.Boxes(() => Ui.Field<Button>(f, "btn_bc").PerformClick());
-                Assert.Equal("ABCDEFG,1234567,,0", string.Join(",", db.Query("select SFPB1, SFPB2, SFPB3, SFPBS from HY_ZYPK where HPID = '101'").Rows[0].ItemArray));
+                Assert.Equal("1234567,XXXXXXX,XXXXXXX,5", string.Join(",", db.Query("select SFPB1, SFPB2, SFPB3, SFPBS from HY_ZYPK where HPID = '101'").Rows[0].ItemArray));
+
+                db.Exec("delete from HY_HGJK");
+                Enter(f, "A0000000001");
+                Count(f, 0, "3", "1000");
+                Ui.Field<Control>(f, "tb_sfpb").Text = new string('Y', 49);
+                Assert.Empty(Ui.Boxes(() => Ui.Field<Button>(f, "btn_bc").PerformClick()));
+                Assert.Equal("施封号/蓬布号输入不正确", Ui.Tip(f));
+                Assert.Equal(0L, db.Scalar("select count(*) from HY_HGJK"));
             }
         }
 
