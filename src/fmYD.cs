@@ -181,17 +181,17 @@ namespace Ixvonix.Client.AppPages_HY
                             dgvGrid.SelectedCells[i].Value = null;
                         }
                     }
-                }
-                DataGridViewSelectedRowCollection rows = dgvGrid.SelectedRows;
-                for (int i = 0; i < rows.Count; i++)
-                {
-                    int index = Convert.ToInt32(rows[i].Index);
-                    // Grid row positions are taken as row positions in dtPMZK. Rows past the end
-                    // of the table are ignored, and Delete only marks the row as deleted until
-                    // changes are accepted.
-                    if (index < dtPMZK.Rows.Count)
+                    DataGridViewSelectedRowCollection rows = dgvGrid.SelectedRows;
+                    for (int i = 0; i < rows.Count; i++)
                     {
-                        dtPMZK.Rows[index].Delete();
+                        int index = Convert.ToInt32(rows[i].Index);
+                        // Grid row positions are taken as row positions in dtPMZK. Rows past the end
+                        // of the table are ignored, and Delete only marks the row as deleted until
+                        // changes are accepted.
+                        if (index < dtPMZK.Rows.Count)
+                        {
+                            dtPMZK.Rows[index].Delete();
+                        }
                     }
                 }
             }
@@ -216,15 +216,15 @@ namespace Ixvonix.Client.AppPages_HY
                             dgvGrid.SelectedCells[i].Value = null;
                         }
                     }
-                }
 
-                DataGridViewSelectedRowCollection rows = dgvGrid.SelectedRows;
-                for (int i = 0; i < rows.Count; i++)
-                {
-                    int index = Convert.ToInt32(rows[i].Index);
-                    if (index < dtPMZK.Rows.Count)
+                    DataGridViewSelectedRowCollection rows = dgvGrid.SelectedRows;
+                    for (int i = 0; i < rows.Count; i++)
                     {
-                        dtPMZK.Rows[index].Delete();
+                        int index = Convert.ToInt32(rows[i].Index);
+                        if (index < dtPMZK.Rows.Count)
+                        {
+                            dtPMZK.Rows[index].Delete();
+                        }
                     }
                 }
             }

@@ -340,6 +340,22 @@ namespace HY.Tests
         }
 
         [Fact]
+        public void AnsweringNoToTheGridMenuKeepsTheGoodsLines()
+        {
+            Func<string> Lines = () => string.Join(";", Rows("select * from HY_PMZK where HPID='101' order by PK").Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
+            string lines = Lines();
+            Open();
+            Grid.ClearSelection();
+            Grid.Rows[1].Selected = true;
+            Assert.Equal(new[] { "警告: 确定删除选定数据？" }, Ui.Boxes(() => Ui.Call(f, "删除数据ToolStripMenuItem_Click", null, EventArgs.Empty), DialogResult.No));
+            foreach (DataGridViewRow r in Grid.Rows) r.Selected = true;
+            Assert.Equal(new[] { "警告: 确定删除所有数据？" }, Ui.Boxes(() => Ui.Call(f, "删除数据ToolStripMenuItem_Click", null, EventArgs.Empty), DialogResult.No));
+            Assert.Equal("化肥 煤", Cell(0, 0) + " " + Cell(0, 1));
+            Assert.Equal(new[] { "提示: 是否要修改运单？", "成功: 修改数据成功" }, Save(DialogResult.Yes));
+            Assert.Equal(lines, Lines());
+        }
+
+        [Fact]
         public void PrintShowsThePreviewAndPrintsTheWaybill()
         {
             Open();
