@@ -191,12 +191,10 @@ namespace Ixvonix.Client.AppPages_HY
                         }
                         if (drChange["XS"] != System.DBNull.Value)
                         {
-                            // txtXS.Text is compared with null, never with empty, so an empty
-                            // count here makes Convert.ToInt32 throw. The DBNull branch below does
-                            // treat empty as 0.
-                            if (Convert.ToInt32(drChange["XS"]) != ((txtXS.Text != null) ? Convert.ToInt32(txtXS.Text) : 0))
+                            // An empty count is taken as 0, as in the DBNull branch below.
+                            if (Convert.ToInt32(drChange["XS"]) != ((txtXS.Text != null && !txtXS.Text.Equals("")) ? Convert.ToInt32(txtXS.Text) : 0))
                             {
-                                drChange["XS"] = (txtXS.Text != null) ? Convert.ToInt32(txtXS.Text) : 0;
+                                drChange["XS"] = (txtXS.Text != null && !txtXS.Text.Equals("")) ? Convert.ToInt32(txtXS.Text) : 0;
                             }
                         }
                         else

@@ -300,6 +300,11 @@ namespace HY.Tests
             C<TextBox>("txtSHR").Text = "贵阳钢厂";
             Save(DialogResult.Yes);
             Assert.Equal("20英尺 2 贵阳钢厂", db.Scalar("select XX||' '||XS||' '||SRHZ from HY_ZYPK where HPID='102'"));
+
+            // an emptied box count is stored as 0
+            C<TextBox>("txtXS").Text = "";
+            Assert.Equal(new[] { "提示: 是否要修改运单？", "成功: 修改数据成功" }, Save(DialogResult.Yes));
+            Assert.Equal(0L, db.Scalar("select XS from HY_ZYPK where HPID='102'"));
         }
 
         [Fact]
