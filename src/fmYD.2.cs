@@ -743,10 +743,8 @@ namespace Ixvonix.Client.AppPages_HY
                     try
                     {
                         shu_liang = Convert.ToInt32(nudZS.Value.ToString());
-                        // The first 11 characters of the new number are the prefix for every copy.
-                        // A number shorter than 11 characters throws here, and the catch below
-                        // swallows it.
-                        String strHph4 = lbYSHM.Text.Substring(0, 11);
+                        // The plan number, the prefix of the new number, is the prefix for every copy.
+                        String strHph4 = strXSH;
         
                         DataTable dtQY_clone = dtJF.Clone();
                         DataRow[] drQYArry = dtJF.Select("1=1");
@@ -823,9 +821,10 @@ namespace Ixvonix.Client.AppPages_HY
 
                         }
                         // The weight check runs only after the copies are built, and only on the
-                        // first goods line. Any exception in this try block is silently ignored
-                        // and the save still goes ahead.
-                        if (Convert.ToInt32(dgvGrid[4, 0].Value) == 0)
+                        // first goods line. Any exception in this try block is shown and nothing
+                        // is saved.
+                        double zl;
+                        if (!double.TryParse(Convert.ToString(dgvGrid[4, 0].Value), out zl) || zl == 0)
                         {
                             MessageBox.Show("托运人确定重量必须大于零!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             dgvGrid[4, 0].Selected = true;
@@ -834,8 +833,10 @@ namespace Ixvonix.Client.AppPages_HY
 
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("上报数据失败\r\n" + ex.Message, "失败", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
                     }
                     DialogResult dr = MessageBox.Show("你确定要保承 " + nudZS.Value.ToString() + " 张运单?", "消息",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);

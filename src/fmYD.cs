@@ -483,10 +483,10 @@ namespace Ixvonix.Client.AppPages_HY
             foreach (DataRow drOne in drs)
             {
                 string hphOne = drOne["hph"].ToString();
-                // Assumes every matching hph has at least 11 leading characters and only digits
-                // after them, otherwise Substring or ToInt32 throws. The remaining digits are the
-                // sequence number, so a suffix of "0007" becomes 7.
-                hphOne = hphOne.Substring(11, hphOne.Length - 11);
+                // Assumes every matching hph has only digits after the plan number, otherwise
+                // ToInt32 throws. The remaining digits are the sequence number, so a suffix of
+                // "0007" becomes 7.
+                hphOne = hphOne.Substring(jhh.Length, hphOne.Length - jhh.Length);
                 int xh = Convert.ToInt32(hphOne);
                 xhs.Add(xh);
             }

@@ -14,6 +14,7 @@ namespace HY.Tests
     {
         static readonly string Ym = DateTime.Now.ToString("yyyyMM");
         const string P1 = "JH202612001", P2 = "JH202612002", P3 = "JH202612003";
+        const string Plan = "insert into HY_FMOS values (@p0,'ZD01',@p1,@p0,'ZH01','成都东','ZH02','重庆西','','四川化工厂','重庆钢厂','化肥','1310001','C70',@p2)";
         readonly Db db = new Db();
         fmYD f;
 
@@ -25,7 +26,7 @@ namespace HY.Tests
             db.Exec("insert into HY_HWBZZD values ('01','mx','木箱'), ('02','zd','纸袋')");
             db.Exec("insert into HY_HWZD values ('ZD01','A1','A1','一区一位')");
             db.Exec("insert into HY_SEQ values ('HPID', 1000)");
-            string plan = "insert into HY_FMOS values (@p0,'ZD01',@p1,@p0,'ZH01','成都东','ZH02','重庆西','','四川化工厂','重庆钢厂','化肥','1310001','C70',@p2)";
+            string plan = Plan;
             db.Exec(plan, P1, Ym + "05", 3);
             db.Exec(plan, P2, Ym + "06", 1);
             db.Exec(plan, P3, Ym + "07", 2);
@@ -219,6 +220,7 @@ namespace HY.Tests
         [Fact]
         public void SavingCopiesNumbersThemOnFromThePlan()
         {
+            db.Exec(Plan, "JH2026124", Ym + "08", 3);
             Open();
             PickPlan(P1);
             Edit(1, 0, "3"); Edit(4, 0, "1000");
@@ -233,6 +235,15 @@ namespace HY.Tests
             Edit(0, 2, "HF"); Ui.Key(f, "lbxPM_KeyDown", Keys.Return); Edit(1, 2, "1"); Edit(4, 2, "100");
             Ui.Boxes(() => Ui.Key(f, "fmYD_KeyDown", Keys.F8), DialogResult.Yes);
             Assert.Equal(P1 + "2 1001", string.Join(" ", Rows("select HPH, HPID from HY_PMZK where XH=3").Rows[0].ItemArray));
+
+            // a plan number shorter than eleven characters is the prefix of its copies as well
+            PickPlan("JH2026124");
+            Edit(1, 0, "3"); Edit(4, 0, "1000");
+            C<NumericUpDown>("nudZS").Value = 2;
+            Assert.Equal(new[] { "消息: 你确定要保承 2 张运单?", "消息: 保存数据成功" }, Save(DialogResult.Yes));
+            Assert.Equal(new[] { "JH20261241", "JH20261242" }, Rows("select HPH from HY_ZYPK where JHYH='JH2026124' order by HPH").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            PickPlan("JH2026124");
+            Assert.Equal("JH20261243", Text("lbYSHM"));
         }
 
         [Theory]
