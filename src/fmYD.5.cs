@@ -13,8 +13,8 @@ namespace Ixvonix.Client.AppPages_HY
     public partial class fmYD : System.Windows.Forms.Form
     {
         /// <summary>
-        /// Each click adds printDocument_PrintPage to PrintPage again, so after several clicks the
-        /// handler runs once per earlier click for every page printed.
+        /// Each click takes printDocument_PrintPage off PrintPage before adding it, so the handler
+        /// runs once for every page printed however often the button is clicked.
         /// </summary>
         private void btnPrint_Click(object sender, EventArgs e)
         {
@@ -23,6 +23,7 @@ namespace Ixvonix.Client.AppPages_HY
                 // The custom paper size is given in hundredths of an inch, so 1080 by 780 is a
                 // page of 10.8 by 7.8 inches.
                 PaperSize paperSize = new PaperSize("First   custom   size", 1080, 780);
+                this.printDocument.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(this.printDocument_PrintPage);
                 this.printDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument_PrintPage);
                 printDocument.DocumentName = "运单";
                 printDocument.DefaultPageSettings.PaperSize = paperSize;

@@ -323,23 +323,24 @@ namespace Ixvonix.Client.AppPages_HY
             e.Graphics.DrawString("7", new Font("Arial", 10, FontStyle.Regular), pen2.Brush, new PointF(x + 10, y + 250 + 405 + 4));
             e.Graphics.DrawString("托运人\r\n记载事项：", new Font("Arial", 10, FontStyle.Regular), pen2.Brush, new PointF(x + 60 - 8, y + 250 + 405 + 4));
             string s = txtTJSL.Text != null ? txtTJSL.Text.Trim() : "";
-            // Remarks shorter than 43 characters print on one line. From 43 to 85 characters they
-            // are split into two lines at character 43; for example, 50 characters print as 43 on
-            // the first line and 7 on the second.
+            // Remarks shorter than 43 characters print on one line. Longer ones are split into two
+            // lines at character 43; for example, 50 characters print as 43 on the first line and 7
+            // on the second.
             if (s.Length < 43)
             {
                 e.Graphics.DrawString(s.Substring(0, s.Length), new Font("Arial", 10, FontStyle.Regular), pen2.Brush, new PointF(x + 135, y + 250 + 405 + 4));
             }
-            else if (s.Length >= 43 && s.Length < 86)
+            else
             {
                 e.Graphics.DrawString(s.Substring(0, 43), new Font("Arial", 10, FontStyle.Regular), pen2.Brush, new PointF(x + 135, y + 250 + 405 + 4));
-                // The second remark line sits 11 units below the first (405 + 15 against 405 + 4),
-                // so both lines fit inside the remark row, which runs from y + 655 to the bottom
-                // border at y + 698.
-                e.Graphics.DrawString(s.Substring(43, s.Length - 43), new Font("Arial", 10, FontStyle.Regular), pen2.Brush, new PointF(x + 135, y + 250 + 405 + 15));
+                // The second remark line sits one 10-point line, 16 units, below the first (405 + 20
+                // against 405 + 4), so both lines fit inside the remark row, which runs from y + 655
+                // to the bottom border at y + 698.
+                e.Graphics.DrawString(s.Substring(43, s.Length - 43), new Font("Arial", 10, FontStyle.Regular), pen2.Brush, new PointF(x + 135, y + 250 + 405 + 20));
             }
 
             e.Graphics.DrawString("承运人\r\n记载事项：", new Font("Arial", 10, FontStyle.Regular), pen2.Brush, new PointF(x + 10 + 462, y + 250 + 405 + 4));
+            pen1.Dispose(); pen2.Dispose(); pen3.Dispose();
 
         }
     }

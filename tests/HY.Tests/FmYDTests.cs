@@ -376,9 +376,22 @@ namespace HY.Tests
         {
             Open();
             int pages = 0;
-            C<PrintDocument>("printDocument").EndPrint += (s, e) => pages++;
+            PrintDocument doc = C<PrintDocument>("printDocument");
+            doc.EndPrint += (s, e) => pages++;
+            C<TextBox>("txtTJSL").Text = new string('|', 90);
+            System.Drawing.Bitmap shown = null;
             var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) => { foreach (Form o in Application.OpenForms.Cast<Form>().Where(o => o is PrintPreviewDialog).ToList()) o.Close(); };
+            timer.Tick += (s, e) =>
+            {
+                foreach (PrintPreviewDialog o in Application.OpenForms.OfType<PrintPreviewDialog>().ToList())
+                {
+                    // closed once drawn; the first preview's page is kept (Mono draws none in a later preview)
+                    var drawn = (PreviewPageInfo[])typeof(PrintPreviewControl).GetField("page_infos", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(o.PrintPreviewControl);
+                    if (drawn == null) continue;
+                    if (shown == null) shown = new System.Drawing.Bitmap(drawn[0].Image);
+                    o.Close();
+                }
+            };
             timer.Start();
             int jobs = Ui.PrinterJobs();
             var boxes = Ui.Boxes(() => Ui.Key(f, "fmYD_KeyDown", Keys.F10));
@@ -389,6 +402,16 @@ namespace HY.Tests
             timer.Stop();
             Assert.Equal(3, pages);
             Assert.Equal(jobs + 1, Ui.PrinterJobs());
+
+            // 90 characters of remarks: two lines in the remark row (y 675 to 718), apart
+            var inked = Enumerable.Range(676, 42).Select(y => Enumerable.Range(230, 315).Any(x => shown.GetPixel(x, y).R < 128)).ToList();
+            Assert.Equal(2, inked.Where((v, i) => v && (i == 0 || !inked[i - 1])).Count());
+
+            // after two clicks the page is still drawn once: the same page as the first preview
+            doc.PrintController = new PreviewPrintController();
+            doc.Print();
+            Func<System.Drawing.Image, string> png = im => { var ms = new System.IO.MemoryStream(); im.Save(ms, System.Drawing.Imaging.ImageFormat.Png); return Convert.ToBase64String(ms.ToArray()); };
+            Assert.True(png(shown) == png(((PreviewPrintController)doc.PrintController).GetPreviewPageInfo()[0].Image));
         }
 
         [Fact]
