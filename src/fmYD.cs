@@ -94,8 +94,8 @@ namespace Ixvonix.Client.AppPages_HY
         {
             // This builds the id list for the IN clause from the waybill shown in lbYSHM, so row i
             // of dtPMZK is goods line i (in xh order) of that waybill, as modify and 删除数据
-            // expect. Non-numeric hpid values are skipped. With no waybill shown the list stays
-            // empty.
+            // expect. Non-numeric hpid values are skipped. With no waybill shown the list is null,
+            // which matches no row, as an empty list is not valid SQL.
             string hpids = "";
             foreach (DataRow dr in this.dtZYPK.Select("hph='" + lbYSHM.Text.Replace("'", "''") + "'"))
             {
@@ -108,6 +108,10 @@ namespace Ixvonix.Client.AppPages_HY
             if (hpids.Length > 0)
             {
                 hpids = hpids.Remove(hpids.Length - 1, 1);
+            }
+            else
+            {
+                hpids = "null";
             }
             Result rt = PresentationService.Srv.bcf.Save("jfzmpym", zmlm, "", new object[] { "HY_PMZK", "select * from HY_PMZK where hpid in (" + hpids + ") order by xh" });
             dtPMZK = (DataTable)rt.Data;
