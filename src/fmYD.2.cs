@@ -876,9 +876,9 @@ namespace Ixvonix.Client.AppPages_HY
                         if (result.Status)
                         {
                             MessageBox.Show("保存数据成功", "消息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                            // After saving, the label shows the number last written into a goods
-                            // line, not the last number generated.
-                            lbYSHM.Text = hph;
+                            // After saving, the label shows the first waybill's number, not the last
+                            // number generated.
+                            lbYSHM.Text = drQY["HPH"].ToString();
                             WriteYD();
                             WritePMZK();
 

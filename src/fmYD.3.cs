@@ -599,7 +599,7 @@ namespace Ixvonix.Client.AppPages_HY
             if (isAchieve)
             {
                 FMOS2YD();
-                if (!this.cbxZCLX1.Enabled)
+                if (this.cbxZCLX1.Enabled)
                 {
                     this.cbxZCLX1.Focus();
                 }

@@ -449,7 +449,7 @@ namespace Ixvonix.Client.AppPages_HY
                 if (zd)
                 {
                     FMOS2YD();
-                    if (!cbxZCLX1.Enabled)
+                    if (cbxZCLX1.Enabled)
                     {
                         cbxZCLX1.Focus();
                     }
@@ -465,9 +465,9 @@ namespace Ixvonix.Client.AppPages_HY
 
         private void lbxJHH_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == Keys.Return)
+            // Enter with nothing selected in the list does nothing.
+            if (e.KeyData == Keys.Return && lbxJHH.SelectedItem != null)
             {
-                // Throws if nothing is selected in the list.
                 this.cbxJHH.Text = lbxJHH.SelectedItem.ToString();
                 this.cbxJHH.Focus();
                 lbxJHH.Visible = false;
@@ -486,7 +486,7 @@ namespace Ixvonix.Client.AppPages_HY
                 if (zd)
                 {
                     FMOS2YD();
-                    if (!cbxZCLX1.Enabled)
+                    if (cbxZCLX1.Enabled)
                     {
                         cbxZCLX1.Focus();
                     }
