@@ -413,10 +413,9 @@ namespace Ixvonix.Client.AppPages_HY
                 else
                 {
                     string ydh = cbxJHH.Text;
-                    // The new number is the plan number plus one more than the count of existing
-                    // numbers starting with it. For example, plan "A12" with 2 matches gives
-                    // "A123". The LIKE pattern uses the plan text unescaped.
-                    DataRow[] trkh = dtZYPK.Select("hph like '" + ydh + "%'");
+                    // The new number is the plan number plus one more than the count of the
+                    // plan's waybills (JHYH). For example, plan "A12" with 2 waybills gives "A123".
+                    DataRow[] trkh = dtZYPK.Select("JHYH='" + ydh.Replace("'", "''") + "'");
                     int trkc = trkh.Length;
                     lbYSHM.Text = ydh + (trkc + 1);
                     newRow["HPH"] = lbYSHM.Text.Trim();

@@ -167,10 +167,10 @@ namespace Ixvonix.Client.AppPages_HY
                 {
                     #region 列出该计划已有车辆的车牌
                     string jhh = drs[0]["PZYCFH"].ToString();
-                    // Counts the waybills whose number starts with the plan number. The next one
+                    // Counts the waybills of this plan (their JHYH is the plan number). The next one
                     // gets that count plus one as a suffix: plan "A12" with 2 existing waybills
                     // gives "A123".
-                    DataRow[] drlcph = dtZYPK.Select("hph like '" + jhh + "%'");
+                    DataRow[] drlcph = dtZYPK.Select("JHYH='" + jhh.Replace("'", "''") + "'");
                     int cl = drlcph.Length;
                     cbxJHH.Text = jhh;
                     lbYSHM.Text = jhh + (cl + 1).ToString();

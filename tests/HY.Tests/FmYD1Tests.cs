@@ -155,6 +155,20 @@ namespace HY.Tests
         }
 
         [Fact]
+        public void TheNextWaybillNumberCountsOnlyThePlansOwnWaybills()
+        {
+            var db = Seed();
+            db.Exec("insert into HY_ZYPK (HPID,HPH,JHYH,ZMLM,DFB,PDB,HTDM,QJRQ) values ('45','J261200000191','J26120000019','ZD01','F','Y','80','2026-12-07')");
+            using (var f = Open())
+            {
+                PickPlan(f, 0);
+                Assert.Equal("J26120000011", F<TextBox>(f, "lbYSHM").Text);
+                Assert.Equal(new[] { "消息: 保存数据成功" }, F8(f));
+                Assert.Equal("J26120000011", db.Scalar("select HPH from HY_ZYPK where HPID='101'"));
+            }
+        }
+
+        [Fact]
         public void TheGoodsAndPackingListsStayOpenUntilANameIsTaken()
         {
             var db = Seed();
