@@ -14,7 +14,7 @@ namespace Ixvonix.Client.AppPages_HY
         private void lbxFZM_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Highlighting an item already copies it into the text box. Double-click and Return
-            // only close the list and move on.
+            // close the list and take the station code.
             txtFZ.Text = lbxFZM.SelectedItem.ToString();
         }
 
@@ -23,6 +23,9 @@ namespace Ixvonix.Client.AppPages_HY
             txtFZ.Focus();
             txtFZ.Text = lbxFZM.SelectedItem.ToString();
             lbxFZM.Visible = false;
+            // The code is taken as the Return pick takes it; the focus stays in the box.
+            lbxFZM_KeyDown(sender, new KeyEventArgs(Keys.Return));
+            txtFZ.Focus();
         }
 
         private void lbxFZM_KeyDown(object sender, KeyEventArgs e)
@@ -33,12 +36,13 @@ namespace Ixvonix.Client.AppPages_HY
                 txtFZ.Visible = true;
                 txtDZ.Focus();
                 // Looks up column 1 of the first row whose column 0 equals the chosen station
-                // name. If nothing matches, fzlm keeps its old value.
+                // name, for the modify (fzlm) and the new waybill (fzh). If nothing matches, both
+                // keep their old values.
                 foreach (DataRow dr in dtZM.Rows)
                 {
                     if (dr[0].Equals(txtFZ.Text))
                     {
-                        fzlm = dr[1].ToString();
+                        fzh = fzlm = dr[1].ToString();
                         break;
                     }
                 }
@@ -49,8 +53,8 @@ namespace Ixvonix.Client.AppPages_HY
 
         private void lbxDZM_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Only copies the text here. Looking up the lbSS text happens on double-click or
-            // Return.
+            // Only copies the text here. Looking up the lbSS text and the station code happens
+            // on double-click or Return.
             txtDZ.Text = lbxDZM.SelectedItem.ToString();
         }
 
@@ -70,6 +74,9 @@ namespace Ixvonix.Client.AppPages_HY
                 }
             }
             lbxDZM.Visible = false;
+            // The code is taken as the Return pick takes it; the focus stays in the box.
+            lbxDZM_KeyDown(sender, new KeyEventArgs(Keys.Return));
+            txtDZ.Focus();
         }
 
         private void lbxDZM_KeyDown(object sender, KeyEventArgs e)
@@ -86,12 +93,12 @@ namespace Ixvonix.Client.AppPages_HY
                         lbSS.Text = r.Data.ToString();
                     }
                 }
-                // Same lookup as for the departure station, storing into dzlm.
+                // Same lookup as for the departure station, storing into dzlm and dzh.
                 foreach (DataRow dr in dtZM.Rows)
                 {
                     if (dr[0].Equals(txtDZ.Text))
                     {
-                        dzlm = dr[1].ToString();
+                        dzh = dzlm = dr[1].ToString();
                         break;
                     }
                 }
@@ -496,13 +503,14 @@ namespace Ixvonix.Client.AppPages_HY
         {
             if (e.KeyData == Keys.Return)
             {   
-                // Return accepts the first suggestion. With no suggestions the typed text is kept
-                // and focus moves on.
+                // Return accepts the first suggestion and its code, as the list's Return does. With
+                // no suggestions the typed text is kept and focus moves on.
                 if (lbxFZM.Items.Count > 0)
                 {
                     lbxFZM.Focus();
                     lbxFZM.SelectedIndex = 0;
                     txtFZ.Text = lbxFZM.SelectedItem.ToString();
+                    lbxFZM_KeyDown(lbxFZM, e);
                     lbxFZM.Visible = false;
                 }
                 txtDZ.Focus();
@@ -623,8 +631,8 @@ namespace Ixvonix.Client.AppPages_HY
         {
             if (e.KeyData == Keys.Return)
             {
-                // Return accepts the first station suggestion and refreshes lbSS for it, the same
-                // as picking it from the list.
+                // Return accepts the first station suggestion and refreshes lbSS and the station
+                // code for it, the same as picking it from the list.
                 if (lbxDZM.Items.Count > 0)
                 {
                     lbxDZM.Focus();
@@ -639,6 +647,7 @@ namespace Ixvonix.Client.AppPages_HY
                             lbSS.Text = r.Data.ToString();
                         }
                     }
+                    lbxDZM_KeyDown(lbxDZM, e);
                 }
                 lbxDZM.Visible = false;
                 txtTMC.Focus();

@@ -408,6 +408,36 @@ namespace HY.Tests
             }
         }
 
+        /// <summary>Picks a station as a user does: types the key, then takes the first match by Return in the box or by a double-click.</summary>
+        private static void Station(fmYD1 f, string box, string key, bool doubleClick)
+        {
+            F<TextBox>(f, "txt" + box).Text = key;
+            Ui.Key(f, "txt" + box + "_KeyUp", Keys.H);
+            if (doubleClick) Ui.DoubleClick(F<ListBox>(f, "lbx" + box + "M"), 0);
+            else Ui.Key(f, "txt" + box + "_KeyDown", Keys.Return);
+        }
+
+        [Fact]
+        public void AStationTakenByDoubleClickOrReturnInTheBoxSavesItsCode()
+        {
+            var db = Seed();
+            using (var f = Open())
+            {
+                f.Activate();
+                PickPlan(f, 0);
+                Station(f, "FZ", "sh", false);
+                Station(f, "DZ", "bj", true);
+                F8(f);
+                Assert.Equal("上海 SHH 北京 BJP", string.Join(" ", db.Query("select FZM, FZH, DZM, DZH from HY_ZYPK where HPID='101'").Rows[0].ItemArray));
+
+                Enter(f, "J26120000021");
+                Station(f, "FZ", "sh", true);
+                Station(f, "DZ", "bj", false);
+                F8(f, Yes, OK);
+                Assert.Equal("上海 SHH 北京 BJP", string.Join(" ", db.Query("select FZM, FZH, DZM, DZH from HY_ZYPK where HPID='50'").Rows[0].ItemArray));
+            }
+        }
+
         [Fact]
         public void Button1OpensTheBillingForm()
         {
