@@ -173,7 +173,7 @@ namespace Ixvonix.Client.AppPages_HY
                         newRow["HJZL"] = hjzl;
                     }
                     // The box type and count are updated only for container waybills. An empty
-                    // count is stored as 0 when the field was unset.
+                    // count is stored as 0.
                     if (cbxZCLX1.Text.Equals("集装箱"))
                     {
                         if (newRow["XX"] != DBNull.Value)
@@ -189,9 +189,9 @@ namespace Ixvonix.Client.AppPages_HY
                         }
                         if (newRow["XS"] != DBNull.Value)
                         {
-                            if (Convert.ToInt32(newRow["XS"]) != (txtXS.Text != null ? Convert.ToInt32(txtXS.Text) : 0))
+                            if (Convert.ToInt32(newRow["XS"]) != (txtXS.Text != null && !txtXS.Text.Equals("") ? Convert.ToInt32(txtXS.Text.Trim()) : 0))
                             {
-                                newRow["XS"] = txtXS.Text != null ? Convert.ToInt32(txtXS.Text) : 0;
+                                newRow["XS"] = txtXS.Text != null && !txtXS.Text.Equals("") ? Convert.ToInt32(txtXS.Text.Trim()) : 0;
                             }
                         }
                         else

@@ -189,6 +189,9 @@ namespace Ixvonix.Client.AppPages_HY
                     else if (hwzl.Equals("J"))
                     {
                         cbxZCLX1.SelectedIndex = 1;
+                        // The box type and count are shown after the change of type has cleared them.
+                        cbxXX.Text = drs[0]["XX"].ToString();
+                        txtXS.Text = drs[0]["XS"].ToString();
                     }
                     else if (hwzl.Equals("L"))
                     {

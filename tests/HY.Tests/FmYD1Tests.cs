@@ -481,6 +481,16 @@ namespace HY.Tests
                 F<TextBox>(f, "txtXS").Text = "2";
                 F8(f);
                 Assert.Equal("J 集装箱 9800001 20英尺 2", string.Join(" ", db.Query("select PZ, PM, PMDM, XX, XS from HY_ZYPK where HPID='101'").Rows[0].ItemArray));
+
+                // shown again after another waybill, modified as it stands, then with the count emptied
+                Enter(f, "J26120000021");
+                Enter(f, "J26120000011");
+                Assert.Equal("20英尺 2", F<ComboBox>(f, "cbxXX").Text + " " + F<TextBox>(f, "txtXS").Text);
+                F8(f, Yes, OK);
+                Assert.Equal("20英尺 2", string.Join(" ", db.Query("select XX, XS from HY_ZYPK where HPID='101'").Rows[0].ItemArray));
+                F<TextBox>(f, "txtXS").Text = "";
+                Assert.Equal(new[] { "提示: 是否要修改运单？", "成功: 修改数据成功" }, F8(f, Yes, OK));
+                Assert.Equal(0L, db.Scalar("select XS from HY_ZYPK where HPID='101'"));
             }
         }
 
