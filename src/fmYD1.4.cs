@@ -290,9 +290,9 @@ namespace Ixvonix.Client.AppPages_HY
                 // label.
                 e.Graphics.DrawString("托运人\r\n记载事项：", new Font("Arial", 10, FontStyle.Regular), p.Brush, new PointF(x + 60-8, y + 250 + 405 + 4));
                 String strTJSL = (txtTJSL.Text != null) ? txtTJSL.Text.Trim() : "";//托运人记载事项
-                // The remarks wrap at 43 characters onto a second line 11 units lower. The cut is
-                // by character count, not measured width. Text of 86 characters or more matches
-                // neither branch and is not drawn.
+                // The remarks wrap at 43 characters onto a second line one line height of the font
+                // lower. The cut is by character count, not measured width; the second line takes
+                // the rest.
                 if (strTJSL.Length < 43)
                 {
                     // With fewer than 43 characters, the whole string is drawn on one line. An
@@ -302,14 +302,14 @@ namespace Ixvonix.Client.AppPages_HY
                         new PointF(x + 135, y + 250 + 405 + 4));
                 }
                 
-                else if(strTJSL.Length>=43 && strTJSL.Length<86)
+                else if(strTJSL.Length>=43)
                 {
                    e.Graphics.DrawString(strTJSL.Substring(0, 43),
                         new Font("Arial", 10, FontStyle.Regular), p.Brush,
                         new PointF(x + 135, y + 250 + 405 + 4));
                    e.Graphics.DrawString(strTJSL.Substring(43,strTJSL.Length-43),
                         new Font("Arial", 10, FontStyle.Regular), p.Brush,
-                        new PointF(x + 135, y + 250 + 405 + 15));
+                        new PointF(x + 135, y + 250 + 405 + 4 + new Font("Arial", 10, FontStyle.Regular).GetHeight(e.Graphics)));
                 }
               
                 // The carrier remarks column has only a label. No value is drawn beside it.

@@ -291,6 +291,27 @@ namespace HY.Tests
         }
 
         [Fact]
+        public void LongShipperRemarksPrintOnASecondLineBelowTheFirst()
+        {
+            Seed();
+            using (var f = Open())
+            using (var page = new System.Drawing.Bitmap(1100, 800))
+            using (var g = System.Drawing.Graphics.FromImage(page))
+            {
+                // 43 characters on the first line, then the second line's one mark past the first line's end
+                F<TextBox>(f, "txtTJSL").Text = new string('I', 43) + new string(' ', 46) + "I";
+                g.Clear(System.Drawing.Color.White);
+                var doc = F<System.Drawing.Printing.PrintDocument>(f, "printDocument");
+                var bounds = new System.Drawing.Rectangle(0, 0, 1080, 780);
+                Ui.Call(f, "printDocument_PrintPage", doc, new System.Drawing.Printing.PrintPageEventArgs(g, bounds, bounds, doc.DefaultPageSettings));
+                // the remarks cell lies between the rules at y 675 and 718, from x 225 (x + 135)
+                Func<int, int, int> top = (x0, x1) => Enumerable.Range(677, 40).FirstOrDefault(y => Enumerable.Range(x0, x1 - x0).Any(x => page.GetPixel(x, y).R < 128));
+                int first = top(228, 380), second = top(400, 540);
+                Assert.True(first > 0 && second - first >= new System.Drawing.Font("Arial", 10).GetHeight(g), first + " " + second);
+            }
+        }
+
+        [Fact]
         public void AddRefreshTimerAndClose()
         {
             var db = Seed();
