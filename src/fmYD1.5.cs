@@ -459,7 +459,8 @@ public partial class fmYD1 : Form
   private void lbxJHH_KeyDown(object sender, KeyEventArgs e)
   {
 
-      if (e.KeyData == Keys.Return)
+      // With no plan number selected, Enter takes nothing.
+      if (e.KeyData == Keys.Return && lbxJHH.SelectedItem != null)
       {
           cbxJHH.Text = lbxJHH.SelectedItem.ToString();
           cbxJHH.Focus();     

@@ -382,6 +382,8 @@ namespace HY.Tests
                 F<ComboBox>(f, "cbxJHH").Text = "0001";
                 Ui.Key(f, "cbxJHH_KeyUp", Keys.D1);
                 Assert.Equal(new object[] { "J2612000001" }, F<ListBox>(f, "lbxJHH").Items.Cast<object>());
+                Ui.Key(f, "lbxJHH_KeyDown", Keys.Return);
+                Assert.Equal("0001", F<ComboBox>(f, "cbxJHH").Text);
                 Ui.Key(f, "cbxJHH_KeyDown", Keys.Return);
                 Assert.Equal("J2612000001", F<ComboBox>(f, "cbxJHH").Text);
                 Ui.Key(f, "cbxJHH_KeyUp", Keys.Return);
