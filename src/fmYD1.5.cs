@@ -394,8 +394,8 @@ public partial class fmYD1 : Form
     protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
     {              
     
-        // ActiveControl can be null when no control has focus, and Name would then throw.
-        if ((this.ActiveControl.Name == "dgvGrid" || this.ActiveControl.Name.Equals("")) && keyData == Keys.Return)
+        // ActiveControl is null when no control has focus; the key then takes the base handling.
+        if (this.ActiveControl != null && (this.ActiveControl.Name == "dgvGrid" || this.ActiveControl.Name.Equals("")) && keyData == Keys.Return)
         {
             SendKeys.Send("{Tab}");
         }
