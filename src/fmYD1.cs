@@ -137,8 +137,8 @@ namespace Ixvonix.Client.AppPages_HY
                 txtSHR.Text = null;
                 txtSZZ.Text = null;
                 mtxtSDH.Text = null;
-                // Covers rows 0 to 5 in columns 0 to 4, which includes the totals row. Row 6 is
-                // handled through its overlaid text box.
+                // Covers rows 0 to 5 in columns 0 to 4, which includes the totals row; its label and
+                // zero totals are put back. Row 6 is handled through its overlaid text box.
                 for (int i = 0; i < 6; i++)
                 {
                     dgvGrid.Rows[i].Cells[0].Value = null;
@@ -147,6 +147,7 @@ namespace Ixvonix.Client.AppPages_HY
                     dgvGrid.Rows[i].Cells[3].Value = null;
                     dgvGrid.Rows[i].Cells[4].Value = null;
                 }
+                dgvGrid.Rows[5].SetValues("合  计", 0, null, 0, 0);
                 txtTJSL.Text = null;
         }
         private void dgvFMOS_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -440,8 +441,8 @@ namespace Ixvonix.Client.AppPages_HY
         {
 
             #region 清空原有数据
-            // Same range as clearYD: rows 0 to 5, columns 0 to 4. The remarks row is reset through
-            // txtTJSL.
+            // Same range as clearYD: rows 0 to 5, columns 0 to 4, with the totals row's label and zero
+            // totals put back. The remarks row is reset through txtTJSL.
             for (int i = 0; i < 6; i++)
             {//行
                 for (int j = 0; j < 5; j++)
@@ -450,6 +451,7 @@ namespace Ixvonix.Client.AppPages_HY
                 }
 
             }
+            dgvGrid.Rows[5].SetValues("合  计", 0, null, 0, 0);
             txtTJSL.Text = null;
             #endregion
 
