@@ -13,7 +13,7 @@ namespace Ixvonix.Client.AppPages_HY
         {
             // If a waybill with the shown transport number is already loaded, the form takes the
             // modify path. Otherwise it builds new waybills from the form.
-            DataRow[] ydpks = dtZYPK.Select("hph = '" + lbYSHM.Text + "'");
+            DataRow[] ydpks = dtZYPK.Select("hph = '" + lbYSHM.Text.Replace("'", "''") + "'");
             if (ydpks.Length > 0)
             {
                 if (lbYSHM.Text != null && !lbYSHM.Text.Equals(""))
@@ -29,7 +29,7 @@ namespace Ixvonix.Client.AppPages_HY
                     }
                     // The lookup is repeated with the number trimmed and upper-cased. A failed
                     // match returns focus to the number box.
-                    DataRow[] rows = dtZYPK.Select("hph='" + lbYSHM.Text.Trim().ToUpper() + "'");
+                    DataRow[] rows = dtZYPK.Select("hph='" + lbYSHM.Text.Trim().ToUpper().Replace("'", "''") + "'");
                     if (rows.Length == 0)
                     {
                         MessageBox.Show("数据库不存在该运输号,请重新输入运输号码!", "提示",
@@ -77,7 +77,7 @@ namespace Ixvonix.Client.AppPages_HY
                 string hph = lbYSHM.Text;
                 // The header row edited here is the one whose hph is the shown transport number, and
                 // only that row receives the field edits below.
-                DataRow[] tyRow = dtZYPK.Select("hph='" + hph + "'");
+                DataRow[] tyRow = dtZYPK.Select("hph='" + hph.Replace("'", "''") + "'");
                 if (tyRow.Length > 0)
                 {
                     DataRow newRow = tyRow[0];

@@ -134,7 +134,7 @@ namespace Ixvonix.Client.AppPages_HY
             // it again.
             cbxZCLX1.Enabled = false;
             String v_pid = "hy_zypk";
-            DataRow[] drs = dtZYPK.Select("hph='" + ydh + "'");
+            DataRow[] drs = dtZYPK.Select("hph='" + ydh.Replace("'", "''") + "'");
             String hpidS = "";
             if (drs != null)
             {
@@ -674,7 +674,7 @@ namespace Ixvonix.Client.AppPages_HY
                 // spaces do not matter.
                 lbYSHM.Text = lbYSHM.Text.Trim().ToUpper();
                 String tmp_hph = lbYSHM.Text;
-                DataRow[] drs = dtZYPK.Select("hph='" + tmp_hph + "'");
+                DataRow[] drs = dtZYPK.Select("hph='" + tmp_hph.Replace("'", "''") + "'");
                 // No match means a new waybill, so the cargo type is unlocked for entry.
                 if (drs.Length == 0)
                 {
