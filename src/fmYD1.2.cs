@@ -634,9 +634,9 @@ namespace Ixvonix.Client.AppPages_HY
                     foreach (DataRow pmr in pmzk.Rows)
                     {
                         // The goods-line keys are rewritten on every pass, and each pass's copy
-                        // is kept in pmzks. For example, hpid "57" gives line keys "57571" and
-                        // "57572".
-                        pmr["PK"] = hpid + hpid + (k + 1);
+                        // is kept in pmzks. For example, hpid "57" gives line keys "571" and
+                        // "572".
+                        pmr["PK"] = hpid + (k + 1);
                         pmr["HPID"] = hpid;
                         pmzks.ImportRow(pmr);
                         k++;
