@@ -314,7 +314,9 @@ namespace Ixvonix.Client.AppPages_HY
               
                 // The carrier remarks column has only a label. No value is drawn beside it.
                 e.Graphics.DrawString("承运人\r\n记载事项：",  new Font("Arial", 10, FontStyle.Regular), p.Brush, new PointF(x + 10+ 462, y + 250+405 + 4));
-               
+                pb.Dispose();
+                p.Dispose();
+                pt.Dispose();
 
         }
         #endregion
