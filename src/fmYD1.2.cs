@@ -620,7 +620,8 @@ namespace Ixvonix.Client.AppPages_HY
                 dtHGJK.Clear();
                 DataTable pmzks = pmzk.Clone();
                 // nudZS sets how many waybills are created from one form. Each pass asks the
-                // server for a fresh hpid and imports a copy of the same header row under that id.
+                // server for a fresh hpid and imports a copy of the same header row under that id;
+                // the copies after the first take the plan's next numbers (imported copies count).
                 int dtc = Convert.ToInt32(nudZS.Value.ToString());
                 for (int i = 0; i < dtc; i++)
                 {
@@ -628,6 +629,10 @@ namespace Ixvonix.Client.AppPages_HY
                     hpid = zchqj.Text.Trim();
                     //接封后运单表赋值
                     yd.Rows[0]["HPID"] = hpid;
+                    if (i > 0)
+                    {
+                        yd.Rows[0]["HPH"] = cbxJHH.Text.Trim() + (dtZYPK.Select("JHYH='" + cbxJHH.Text.Trim().Replace("'", "''") + "'").Length + 1);
+                    }
                     dtZYPK.ImportRow(yd.Rows[0]);
                     //接封后品名杂款表赋值
                     int k = 0;
@@ -638,6 +643,7 @@ namespace Ixvonix.Client.AppPages_HY
                         // "572".
                         pmr["PK"] = hpid + (k + 1);
                         pmr["HPID"] = hpid;
+                        pmr["HPH"] = yd.Rows[0]["HPH"];
                         pmzks.ImportRow(pmr);
                         k++;
                     }

@@ -147,6 +147,8 @@ namespace HY.Tests
                 var yd = db.Query("select HPID, HPH, JHYH, FZH, FRHZ, PZ, PMDM, HJJS, HJZL from HY_ZYPK where JHYH='J2612000001' order by HPID");
                 Assert.Equal(new[] { "101", "102" }, yd.Rows.Cast<DataRow>().Select(r => r["HPID"].ToString()));
                 Assert.Equal("J26120000011 J2612000001 BJP 甲公司 Z 1110001 14 500", string.Join(" ", yd.Rows[0].ItemArray.Skip(1)));
+                Assert.Equal("J26120000012", yd.Rows[1]["HPH"]);
+                Assert.Equal(new object[] { "J26120000012" }, db.Query("select distinct HPH from HY_PMZK where HPID='102'").Rows.Cast<DataRow>().Select(r => r[0]));
                 Assert.Equal(new object[] { "101", "煤", 10L, "101", "煤", 4L, "102", "煤", 10L, "102", "煤", 4L },
                     db.Query("select HPID, PM, JS from HY_PMZK where HPID in ('101','102') order by PK").Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
                 Assert.Equal(new[] { "ZD01.101.11", "ZD01.102.11" }, db.Query("select PK from HY_HGJK where HGJ='11' and ZYR='张三' order by PK").Rows.Cast<DataRow>().Select(r => r[0]));
