@@ -678,6 +678,10 @@ namespace Ixvonix.Client.AppPages_HY
                     // Accepting changes after a successful save stops the same rows from being
                     // sent again. On failure they stay Added and the plan list is refreshed.
                     dtZYPK.AcceptChanges();
+                    // The shown waybill is the first one saved: a modify that follows works on its
+                    // id and its goods lines, not on the lines loaded before.
+                    hpid = dtZYPK.Select("hph='" + lbYSHM.Text.Trim().Replace("'", "''") + "'")[0]["HPID"].ToString();
+                    WritePMZK(hpid);
                 }
             }
         }

@@ -171,6 +171,23 @@ namespace HY.Tests
         }
 
         [Fact]
+        public void F8AfterANewSaveModifiesTheSavedWaybillOnly()
+        {
+            var db = Seed();
+            using (var f = Open())
+            {
+                Enter(f, "J26120000021");
+                Ui.Boxes(() => Ui.Key(f, "fmYD_KeyDown", Keys.F4), Yes);
+                PickPlan(f, 0);
+                Cell(f, 0, 1, "5");
+                F8(f);
+                Cell(f, 0, 1, "7");
+                Assert.Equal(new[] { "提示: 是否要修改运单？", "成功: 修改数据成功" }, F8(f, Yes, OK));
+                Assert.Equal("1011 煤 7 501 钢材 2 502 煤 3", string.Join(" ", db.Query("select PK, PM, JS from HY_PMZK where HPID in ('50','101') order by PK").Rows.Cast<DataRow>().SelectMany(r => r.ItemArray)));
+            }
+        }
+
+        [Fact]
         public void TheGoodsAndPackingListsStayOpenUntilANameIsTaken()
         {
             var db = Seed();
