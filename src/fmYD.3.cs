@@ -104,6 +104,9 @@ namespace Ixvonix.Client.AppPages_HY
             this.txtFZ.Focus();
             this.txtFZ.Text = this.lbxFZM.SelectedItem.ToString();
             this.lbxFZM.Visible = false;
+            // The code is taken as the Return pick takes it; the focus stays in the box.
+            this.lbxFZM_KeyDown(sender, new KeyEventArgs(Keys.Return));
+            this.txtFZ.Focus();
         }
 
         private void lbxFZM_KeyDown(object sender, KeyEventArgs e)
@@ -117,7 +120,7 @@ namespace Ixvonix.Client.AppPages_HY
                 {
                     if (dr[0].Equals(this.txtFZ.Text))
                     {
-                        this.fzlm = dr[1].ToString();
+                        this.fzh = this.fzlm = dr[1].ToString();
                         break;
                     }
                 }
@@ -144,6 +147,9 @@ namespace Ixvonix.Client.AppPages_HY
             }
 
             this.lbxDZM.Visible = false;
+            // The code is taken as the Return pick takes it; the focus stays in the box.
+            this.lbxDZM_KeyDown(sender, new KeyEventArgs(Keys.Return));
+            this.txtDZ.Focus();
         }
 
         private void lbxDZM_KeyDown(object sender, KeyEventArgs e)
@@ -164,7 +170,7 @@ namespace Ixvonix.Client.AppPages_HY
                 {
                     if (dr[0].Equals(this.txtDZ.Text))
                     {
-                        this.dzlm = dr[1].ToString();
+                        this.dzh = this.dzlm = dr[1].ToString();
                         break;
                     }
                 }
@@ -646,6 +652,7 @@ namespace Ixvonix.Client.AppPages_HY
                     this.lbxFZM.Focus();
                     this.lbxFZM.SelectedIndex = 0;
                     this.txtFZ.Text = this.lbxFZM.SelectedItem.ToString();
+                    this.lbxFZM_KeyDown(this.lbxFZM, e);
                     this.lbxFZM.Visible = false;
                 }
                 this.txtDZ.Focus();

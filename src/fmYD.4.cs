@@ -31,6 +31,8 @@ namespace Ixvonix.Client.AppPages_HY
                            lbSS.Text = res.Data.ToString();
                         }
                     }
+                    // The station code is taken as the list's Return takes it.
+                    lbxDZM_KeyDown(lbxDZM, e);
                 }
                 // The list is hidden and focus moves on even when the list was empty and no lookup
                 // ran.

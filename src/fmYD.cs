@@ -480,9 +480,9 @@ namespace Ixvonix.Client.AppPages_HY
             this.pzcs = pzcs != null && !pzcs.Equals("") ? Convert.ToInt32(pzcs) : 0;
             this.wccs = wccs != null && !wccs.Equals("") ? Convert.ToInt32(wccs) : 0;
             // Single quotes in the plan number are doubled so that it stays a literal inside the
-            // DataTable filter expression. The trailing % matches every hph that starts with the
-            // plan number.
-            DataRow[] drs = this.dtZYPK.Select("hph like '" + jhh.Replace("'", "''") + "%'");
+            // DataTable filter expression. The plan's own waybills are those whose JHYH is the plan
+            // number.
+            DataRow[] drs = this.dtZYPK.Select("JHYH='" + jhh.Replace("'", "''") + "'");
             List<int> xhs = new List<int>();
             foreach (DataRow drOne in drs)
             {

@@ -217,10 +217,38 @@ namespace HY.Tests
             Assert.Equal("煤 0110001 纸袋", string.Join(" ", Rows("select PM, PMDM, BAOZ from HY_PMZK where HPID='1001' and XH=2").Rows[0].ItemArray));
         }
 
+        void Station(string box, string key, bool doubleClick)
+        {
+            C<TextBox>("txt" + box).Text = key;
+            Ui.Key(f, "txt" + box + "_KeyUp", Keys.N);
+            if (doubleClick) Ui.DoubleClick(C<ListBox>("lbx" + box + "M"), 0);
+            else Ui.Key(f, "txt" + box + "_KeyDown", Keys.Return);
+        }
+
+        [Fact]
+        public void AStationTakenByDoubleClickOrReturnInTheBoxSavesItsCode()
+        {
+            Open();
+            f.Activate();
+            PickPlan(P1);
+            Edit(1, 0, "3"); Edit(4, 0, "1000");
+            Station("FZ", "gyn", false);
+            Station("DZ", "cdd", true);
+            Save(DialogResult.Yes);
+            Assert.Equal("贵阳南 ZH03 成都东 ZH01", string.Join(" ", Rows("select FZM, FZH, DZM, DZH from HY_ZYPK where HPID='1001'").Rows[0].ItemArray));
+
+            Click("lvYD", C<ListView>("lvYD").Items.Cast<ListViewItem>().ToList().FindIndex(i => i.Text == P1 + "1"));
+            Station("FZ", "cqx", true);
+            Station("DZ", "gyn", false);
+            Save(DialogResult.Yes);
+            Assert.Equal("重庆西 ZH02 贵阳南 ZH03", string.Join(" ", Rows("select FZM, FZH, DZM, DZH from HY_ZYPK where HPID='101'").Rows[0].ItemArray));
+        }
+
         [Fact]
         public void SavingCopiesNumbersThemOnFromThePlan()
         {
             db.Exec(Plan, "JH2026124", Ym + "08", 3);
+            db.Exec(Plan, "JH202612", Ym + "09", 1);
             Open();
             PickPlan(P1);
             Edit(1, 0, "3"); Edit(4, 0, "1000");
@@ -244,6 +272,9 @@ namespace HY.Tests
             Assert.Equal(new[] { "JH20261241", "JH20261242" }, Rows("select HPH from HY_ZYPK where JHYH='JH2026124' order by HPH").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             PickPlan("JH2026124");
             Assert.Equal("JH20261243", Text("lbYSHM"));
+            // a plan number that begins the others' numbers counts only its own waybills
+            PickPlan("JH202612");
+            Assert.Equal("JH2026121", Text("lbYSHM"));
         }
 
         [Theory]
