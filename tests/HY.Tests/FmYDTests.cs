@@ -26,11 +26,10 @@ namespace HY.Tests
             db.Exec("insert into HY_HWBZZD values ('01','mx','木箱'), ('02','zd','纸袋')");
             db.Exec("insert into HY_HWZD values ('ZD01','A1','A1','一区一位')");
             db.Exec("insert into HY_SEQ values ('HPID', 1000)");
-            string plan = Plan;
-            db.Exec(plan, P1, Ym + "05", 3);
-            db.Exec(plan, P2, Ym + "06", 1);
-            db.Exec(plan, P3, Ym + "07", 2);
-            db.Exec(plan, "JH201001009", "20100101", 4);
+            db.Exec(Plan, P1, Ym + "05", 3);
+            db.Exec(Plan, P2, Ym + "06", 1);
+            db.Exec(Plan, P3, Ym + "07", 2);
+            db.Exec(Plan, "JH201001009", "20100101", 4);
             Waybill("101", P1 + "1", P1, "Z", "重庆西", null, null);
             Line("1011", "101", 1, "化肥", "1310001", 6, 1200);
             Line("1012", "101", 2, "煤", "0110001", 4, 800);
