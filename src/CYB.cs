@@ -39,7 +39,7 @@ namespace Ixvonix.Client.AppPages_HY {
         private DataGridViewTextBoxColumn cz;
         private DataGridViewTextBoxColumn ch;
         private DataGridViewTextBoxColumn hph;
-        private DataGridViewTextBoxColumn fzm;
+        private DataGridViewTextBoxColumn dzm;
         private DataGridViewTextBoxColumn pm;
         private DataGridViewTextBoxColumn js;
         private DataGridViewTextBoxColumn zl;
@@ -54,7 +54,7 @@ namespace Ixvonix.Client.AppPages_HY {
         private DataGridViewTextBoxColumn jfgwmc;
         private DataGridViewTextBoxColumn jfbc;
         private DataGridViewTextBoxColumn jfzyr;
-        private DataGridViewTextBoxColumn dzm;
+        private DataGridViewTextBoxColumn fzm;
         private DataView dv;
         private Result rs;
         private System.ComponentModel.IContainer components = null;
@@ -102,7 +102,7 @@ namespace Ixvonix.Client.AppPages_HY {
             this.cz = new DataGridViewTextBoxColumn();
             this.ch = new DataGridViewTextBoxColumn();
             this.hph = new DataGridViewTextBoxColumn();
-            this.fzm = new DataGridViewTextBoxColumn();
+            this.dzm = new DataGridViewTextBoxColumn();
             this.pm = new DataGridViewTextBoxColumn();
             this.js = new DataGridViewTextBoxColumn();
             this.zl = new DataGridViewTextBoxColumn();
@@ -117,7 +117,7 @@ namespace Ixvonix.Client.AppPages_HY {
             this.jfgwmc = new DataGridViewTextBoxColumn();
             this.jfbc = new DataGridViewTextBoxColumn();
             this.jfzyr = new DataGridViewTextBoxColumn();
-            this.dzm = new DataGridViewTextBoxColumn();
+            this.fzm = new DataGridViewTextBoxColumn();
             this.tableLayoutPanel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
             this.tableLayoutPanel3.SuspendLayout();
@@ -159,7 +159,7 @@ namespace Ixvonix.Client.AppPages_HY {
             this.cz,
             this.ch,
             this.hph,
-            this.fzm,
+            this.dzm,
             this.pm,
             this.js,
             this.zl,
@@ -174,7 +174,7 @@ namespace Ixvonix.Client.AppPages_HY {
             this.jfgwmc,
             this.jfbc,
             this.jfzyr,
-            this.dzm});
+            this.fzm});
             dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = SystemColors.Window;
             dataGridViewCellStyle2.Font = new Font("宋体", 10.5F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
@@ -460,13 +460,13 @@ namespace Ixvonix.Client.AppPages_HY {
             this.hph.Name = "hph";
             this.hph.ReadOnly = true;
             // 
-            // fzm
+            // dzm
             // 
-            this.fzm.DataPropertyName = "Dzm";
-            this.fzm.Frozen = true;
-            this.fzm.HeaderText = "到站名";
-            this.fzm.Name = "fzm";
-            this.fzm.ReadOnly = true;
+            this.dzm.DataPropertyName = "Dzm";
+            this.dzm.Frozen = true;
+            this.dzm.HeaderText = "到站名";
+            this.dzm.Name = "dzm";
+            this.dzm.ReadOnly = true;
             // 
             // pm
             // 
@@ -582,13 +582,13 @@ namespace Ixvonix.Client.AppPages_HY {
             this.jfzyr.ReadOnly = true;
             this.jfzyr.Width = 60;
             // 
-            // dzm
+            // fzm
             // 
-            this.dzm.DataPropertyName = "FZM";
-            this.dzm.HeaderText = "发站名";
-            this.dzm.Name = "dzm";
-            this.dzm.ReadOnly = true;
-            this.dzm.Visible = false;
+            this.fzm.DataPropertyName = "FZM";
+            this.fzm.HeaderText = "发站名";
+            this.fzm.Name = "fzm";
+            this.fzm.ReadOnly = true;
+            this.fzm.Visible = false;
             // 
             // CYB
             // 
