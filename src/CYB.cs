@@ -43,14 +43,14 @@ namespace Ixvonix.Client.AppPages_HY {
         private DataGridViewTextBoxColumn pm;
         private DataGridViewTextBoxColumn js;
         private DataGridViewTextBoxColumn zl;
-        private DataGridViewTextBoxColumn srhz;
+        private DataGridViewTextBoxColumn frhz;
         private DataGridViewTextBoxColumn sfpb6;
         private DataGridViewTextBoxColumn hw;
         private DataGridViewTextBoxColumn xcgwmc;
         private DataGridViewTextBoxColumn xcbc;
         private DataGridViewTextBoxColumn xczyr;
         private DataGridViewTextBoxColumn jfrq;
-        private DataGridViewTextBoxColumn frhz;
+        private DataGridViewTextBoxColumn srhz;
         private DataGridViewTextBoxColumn jfgwmc;
         private DataGridViewTextBoxColumn jfbc;
         private DataGridViewTextBoxColumn jfzyr;
@@ -106,14 +106,14 @@ namespace Ixvonix.Client.AppPages_HY {
             this.pm = new DataGridViewTextBoxColumn();
             this.js = new DataGridViewTextBoxColumn();
             this.zl = new DataGridViewTextBoxColumn();
-            this.srhz = new DataGridViewTextBoxColumn();
+            this.frhz = new DataGridViewTextBoxColumn();
             this.sfpb6 = new DataGridViewTextBoxColumn();
             this.hw = new DataGridViewTextBoxColumn();
             this.xcgwmc = new DataGridViewTextBoxColumn();
             this.xcbc = new DataGridViewTextBoxColumn();
             this.xczyr = new DataGridViewTextBoxColumn();
             this.jfrq = new DataGridViewTextBoxColumn();
-            this.frhz = new DataGridViewTextBoxColumn();
+            this.srhz = new DataGridViewTextBoxColumn();
             this.jfgwmc = new DataGridViewTextBoxColumn();
             this.jfbc = new DataGridViewTextBoxColumn();
             this.jfzyr = new DataGridViewTextBoxColumn();
@@ -163,14 +163,14 @@ namespace Ixvonix.Client.AppPages_HY {
             this.pm,
             this.js,
             this.zl,
-            this.srhz,
+            this.frhz,
             this.sfpb6,
             this.hw,
             this.xcgwmc,
             this.xcbc,
             this.xczyr,
             this.jfrq,
-            this.frhz,
+            this.srhz,
             this.jfgwmc,
             this.jfbc,
             this.jfzyr,
@@ -495,14 +495,14 @@ namespace Ixvonix.Client.AppPages_HY {
             this.zl.ReadOnly = true;
             this.zl.Width = 80;
             // 
-            // srhz
+            // frhz
             // 
-            this.srhz.DataPropertyName = "frhz";
-            this.srhz.Frozen = true;
-            this.srhz.HeaderText = "发货人";
-            this.srhz.Name = "srhz";
-            this.srhz.ReadOnly = true;
-            this.srhz.Width = 300;
+            this.frhz.DataPropertyName = "frhz";
+            this.frhz.Frozen = true;
+            this.frhz.HeaderText = "发货人";
+            this.frhz.Name = "frhz";
+            this.frhz.ReadOnly = true;
+            this.frhz.Width = 300;
             // 
             // sfpb6
             // 
@@ -551,13 +551,13 @@ namespace Ixvonix.Client.AppPages_HY {
             this.jfrq.ReadOnly = true;
             this.jfrq.Width = 90;
             // 
-            // frhz
+            // srhz
             // 
-            this.frhz.DataPropertyName = "SRHZ";
-            this.frhz.HeaderText = "收货人";
-            this.frhz.Name = "frhz";
-            this.frhz.ReadOnly = true;
-            this.frhz.Visible = false;
+            this.srhz.DataPropertyName = "SRHZ";
+            this.srhz.HeaderText = "收货人";
+            this.srhz.Name = "srhz";
+            this.srhz.ReadOnly = true;
+            this.srhz.Visible = false;
             // 
             // jfgwmc
             // 
