@@ -44,7 +44,7 @@ namespace Ixvonix.Client.AppPages_HY {
         private DataGridViewTextBoxColumn js;
         private DataGridViewTextBoxColumn zl;
         private DataGridViewTextBoxColumn frhz;
-        private DataGridViewTextBoxColumn sfpb6;
+        private DataGridViewTextBoxColumn sfpbh;
         private DataGridViewTextBoxColumn hw;
         private DataGridViewTextBoxColumn xcgwmc;
         private DataGridViewTextBoxColumn xcbc;
@@ -107,7 +107,7 @@ namespace Ixvonix.Client.AppPages_HY {
             this.js = new DataGridViewTextBoxColumn();
             this.zl = new DataGridViewTextBoxColumn();
             this.frhz = new DataGridViewTextBoxColumn();
-            this.sfpb6 = new DataGridViewTextBoxColumn();
+            this.sfpbh = new DataGridViewTextBoxColumn();
             this.hw = new DataGridViewTextBoxColumn();
             this.xcgwmc = new DataGridViewTextBoxColumn();
             this.xcbc = new DataGridViewTextBoxColumn();
@@ -164,7 +164,7 @@ namespace Ixvonix.Client.AppPages_HY {
             this.js,
             this.zl,
             this.frhz,
-            this.sfpb6,
+            this.sfpbh,
             this.hw,
             this.xcgwmc,
             this.xcbc,
@@ -504,13 +504,13 @@ namespace Ixvonix.Client.AppPages_HY {
             this.frhz.ReadOnly = true;
             this.frhz.Width = 300;
             // 
-            // sfpb6
+            // sfpbh
             // 
-            this.sfpb6.DataPropertyName = "sfpbh";
-            this.sfpb6.HeaderText = "施封/蓬布";
-            this.sfpb6.Name = "sfpb6";
-            this.sfpb6.ReadOnly = true;
-            this.sfpb6.Width = 160;
+            this.sfpbh.DataPropertyName = "sfpbh";
+            this.sfpbh.HeaderText = "施封/蓬布";
+            this.sfpbh.Name = "sfpbh";
+            this.sfpbh.ReadOnly = true;
+            this.sfpbh.Width = 160;
             // 
             // hw
             // 

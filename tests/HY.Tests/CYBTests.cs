@@ -62,7 +62,7 @@ namespace HY.Tests
                 Ui.Key(f, "CYB_KeyDown", Keys.F1);
                 Assert.Equal(new[] { "A0000000001", "A0000000002" }, Shown(f));
                 Assert.Equal("2 8 3.5", Totals(f));
-                Assert.Equal("AB123", Ui.Field<DataGridView>(f, "dataGridView1").Rows[0].Cells["sfpb6"].Value);
+                Assert.Equal("AB123", Ui.Field<DataGridView>(f, "dataGridView1").Rows[0].Cells["sfpbh"].Value);
 
                 var grid = Ui.Field<DataGridView>(f, "dataGridView1");
                 using (var picture = new System.Drawing.Bitmap(grid.Width, grid.Height))
