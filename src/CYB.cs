@@ -35,7 +35,7 @@ namespace Ixvonix.Client.AppPages_HY {
         private Label label29;
         private Label label2;
         private Label label4;
-        private DataGridViewTextBoxColumn xwsj;
+        private DataGridViewTextBoxColumn brrq;
         private DataGridViewTextBoxColumn cz;
         private DataGridViewTextBoxColumn ch;
         private DataGridViewTextBoxColumn hph;
@@ -98,7 +98,7 @@ namespace Ixvonix.Client.AppPages_HY {
             this.label29 = new Label();
             this.label2 = new Label();
             this.label4 = new Label();
-            this.xwsj = new DataGridViewTextBoxColumn();
+            this.brrq = new DataGridViewTextBoxColumn();
             this.cz = new DataGridViewTextBoxColumn();
             this.ch = new DataGridViewTextBoxColumn();
             this.hph = new DataGridViewTextBoxColumn();
@@ -155,7 +155,7 @@ namespace Ixvonix.Client.AppPages_HY {
             this.dataGridView1.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
             this.dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.dataGridView1.Columns.AddRange(new DataGridViewColumn[] {
-            this.xwsj,
+            this.brrq,
             this.cz,
             this.ch,
             this.hph,
@@ -426,14 +426,14 @@ namespace Ixvonix.Client.AppPages_HY {
             this.label4.TabIndex = 23;
             this.label4.Text = "合计件数";
             // 
-            // xwsj
+            // brrq
             // 
-            this.xwsj.DataPropertyName = "Brrq";
-            this.xwsj.Frozen = true;
-            this.xwsj.HeaderText = "承运日期";
-            this.xwsj.Name = "xwsj";
-            this.xwsj.ReadOnly = true;
-            this.xwsj.Width = 90;
+            this.brrq.DataPropertyName = "Brrq";
+            this.brrq.Frozen = true;
+            this.brrq.HeaderText = "承运日期";
+            this.brrq.Name = "brrq";
+            this.brrq.ReadOnly = true;
+            this.brrq.Width = 90;
             // 
             // cz
             // 
