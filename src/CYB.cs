@@ -1,6 +1,5 @@
 namespace Ixvonix.Client.AppPages_HY {
     using System;
-    using System.Collections.Generic;
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;
