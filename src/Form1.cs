@@ -26,7 +26,7 @@ namespace Ixvonix.Client.AppPages_HY
         Ixvonix.Common.Result rs;
 
         //定义变量
-        string tname, test, sql, hpid1,fzh,dzh,fzh1,dzh1;
+        string tname, sealCheck, sql, hpid1,fzh,dzh,fzh1,dzh1;
         /// <summary>
         /// Read once, when the class is first used. A change to the signed-in station after that is
         /// not picked up, because every server call on this form passes this cached value.
@@ -456,7 +456,7 @@ namespace Ixvonix.Client.AppPages_HY
                     }
                 }
                 // Writes the screen values into the ticket row and splits the seal numbers. It
-                // also sets test, which gates the save below.
+                // also sets sealCheck, which gates the save below.
                 u_zypk();
 
                 // A wagon number over 7 characters blocks the save. The ticket row has already
@@ -491,9 +491,9 @@ namespace Ixvonix.Client.AppPages_HY
                     hgjrow["ZYDD"] = Srv.OnlineUser.Gwmc;
                     hgjrow["ZYDB"] = Srv.OnlineUser.bb;
                     dt_gjk.Rows.Add(hgjrow);
-                    // test is set by the u_zypk run above. It is "错误" only when the seal text had
+                    // sealCheck is set by the u_zypk run above. It is "错误" only when the seal text had
                     // characters but fit neither up to six 5- nor up to six 7-character codes.
-                    if (test != "错误")
+                    if (sealCheck != "错误")
                     {
                         tname = "HY_PMZK";
                         sql = "select * from hy_pmzk where hpid='" + sqlStr(hpid1) + "' order by xh asc";
@@ -582,26 +582,26 @@ namespace Ixvonix.Client.AppPages_HY
             // run of equal-length codes, either all 5 or all 7 characters.
             string aa = tb_sfpb.Text;
             string bb = aa.Replace(" ", "");
-            string cc = bb.Replace(Environment.NewLine, "");
-            test = "正确";
-            if (cc.Length > 0)
+            string seals = bb.Replace(Environment.NewLine, "");
+            sealCheck = "正确";
+            if (seals.Length > 0)
             {
                 // Lengths divisible by both, such as 35, are read as 5-character codes only when
                 // they make at most six codes; 35 is read as five 7-character codes.
-                if (cc.Length % 5 == 0 && cc.Length <= 30)
+                if (seals.Length % 5 == 0 && seals.Length <= 30)
                 {
-                    test = "正确";
-                    double ss = 0;
+                    sealCheck = "正确";
+                    double sealCount = 0;
                     // At most six codes: 30 characters of 5-character codes or 42 of 7-character
                     // codes. Longer input fits neither branch and is refused below.
-                    if (cc.Length <= 30)
+                    if (seals.Length <= 30)
                     {
-                        // Example: 15 characters give ss = 3, so the text is cut into 0–4, 5–9 and
+                        // Example: 15 characters give sealCount = 3, so the text is cut into 0–4, 5–9 and
                         // 10–14, and the unused fields are set to empty.
-                        ss = Convert.ToDouble(cc.Length) / 5;
-                        if (ss == 1)
+                        sealCount = Convert.ToDouble(seals.Length) / 5;
+                        if (sealCount == 1)
                         {
-                            dr[0]["sfpb1"] = cc.Substring(0, 5).ToUpper();
+                            dr[0]["sfpb1"] = seals.Substring(0, 5).ToUpper();
                             dr[0]["sfpb2"] = "";
                             dr[0]["sfpb3"] = "";
                             dr[0]["sfpb4"] = "";
@@ -609,71 +609,71 @@ namespace Ixvonix.Client.AppPages_HY
                             dr[0]["sfpb6"] = "";
 
                         }
-                        else if (ss == 2)
+                        else if (sealCount == 2)
                         {
-                            dr[0]["sfpb1"] = cc.Substring(0, 5).ToUpper();
-                            dr[0]["sfpb2"] = cc.Substring(5, 5).ToUpper();
+                            dr[0]["sfpb1"] = seals.Substring(0, 5).ToUpper();
+                            dr[0]["sfpb2"] = seals.Substring(5, 5).ToUpper();
                             dr[0]["sfpb3"] = "";
                             dr[0]["sfpb4"] = "";
                             dr[0]["sfpb5"] = "";
                             dr[0]["sfpb6"] = "";
 
                         }
-                        else if (ss == 3)
+                        else if (sealCount == 3)
                         {
-                            dr[0]["sfpb1"] = cc.Substring(0, 5).ToUpper();
-                            dr[0]["sfpb2"] = cc.Substring(5, 5).ToUpper();
-                            dr[0]["sfpb3"] = cc.Substring(10, 5).ToUpper();
+                            dr[0]["sfpb1"] = seals.Substring(0, 5).ToUpper();
+                            dr[0]["sfpb2"] = seals.Substring(5, 5).ToUpper();
+                            dr[0]["sfpb3"] = seals.Substring(10, 5).ToUpper();
                             dr[0]["sfpb4"] = "";
                             dr[0]["sfpb5"] = "";
                             dr[0]["sfpb6"] = "";
 
                         }
-                        else if (ss == 4)
+                        else if (sealCount == 4)
                         {
-                            dr[0]["sfpb1"] = cc.Substring(0, 5).ToUpper();
-                            dr[0]["sfpb2"] = cc.Substring(5, 5).ToUpper();
-                            dr[0]["sfpb3"] = cc.Substring(10, 5).ToUpper();
-                            dr[0]["sfpb4"] = cc.Substring(15, 5).ToUpper();
+                            dr[0]["sfpb1"] = seals.Substring(0, 5).ToUpper();
+                            dr[0]["sfpb2"] = seals.Substring(5, 5).ToUpper();
+                            dr[0]["sfpb3"] = seals.Substring(10, 5).ToUpper();
+                            dr[0]["sfpb4"] = seals.Substring(15, 5).ToUpper();
                             dr[0]["sfpb5"] = "";
                             dr[0]["sfpb6"] = "";
 
                         }
-                        else if (ss == 5)
+                        else if (sealCount == 5)
                         {
-                            dr[0]["sfpb1"] = cc.Substring(0, 5).ToUpper();
-                            dr[0]["sfpb2"] = cc.Substring(5, 5).ToUpper();
-                            dr[0]["sfpb3"] = cc.Substring(10, 5).ToUpper();
-                            dr[0]["sfpb4"] = cc.Substring(15, 5).ToUpper();
-                            dr[0]["sfpb5"] = cc.Substring(20, 5).ToUpper();
+                            dr[0]["sfpb1"] = seals.Substring(0, 5).ToUpper();
+                            dr[0]["sfpb2"] = seals.Substring(5, 5).ToUpper();
+                            dr[0]["sfpb3"] = seals.Substring(10, 5).ToUpper();
+                            dr[0]["sfpb4"] = seals.Substring(15, 5).ToUpper();
+                            dr[0]["sfpb5"] = seals.Substring(20, 5).ToUpper();
                             dr[0]["sfpb6"] = "";
 
                         }
-                        else if (ss == 6)
+                        else if (sealCount == 6)
                         {
-                            dr[0]["sfpb1"] = cc.Substring(0, 5).ToUpper();
-                            dr[0]["sfpb2"] = cc.Substring(5, 5).ToUpper();
-                            dr[0]["sfpb3"] = cc.Substring(10, 5).ToUpper();
-                            dr[0]["sfpb4"] = cc.Substring(15, 5).ToUpper();
-                            dr[0]["sfpb5"] = cc.Substring(20, 5).ToUpper();
-                            dr[0]["sfpb6"] = cc.Substring(25, 5).ToUpper();
+                            dr[0]["sfpb1"] = seals.Substring(0, 5).ToUpper();
+                            dr[0]["sfpb2"] = seals.Substring(5, 5).ToUpper();
+                            dr[0]["sfpb3"] = seals.Substring(10, 5).ToUpper();
+                            dr[0]["sfpb4"] = seals.Substring(15, 5).ToUpper();
+                            dr[0]["sfpb5"] = seals.Substring(20, 5).ToUpper();
+                            dr[0]["sfpb6"] = seals.Substring(25, 5).ToUpper();
                         }
 
                     }
                     // The number of seal codes stored with the ticket.
-                    dr[0]["sfpbs"] = ss;
+                    dr[0]["sfpbs"] = sealCount;
                 }
-                else if (cc.Length % 7 == 0 && cc.Length <= 42)
+                else if (seals.Length % 7 == 0 && seals.Length <= 42)
                 {
-                    test = "正确";
-                    double ss = 0;
-                    if (cc.Length <= 42)
+                    sealCheck = "正确";
+                    double sealCount = 0;
+                    if (seals.Length <= 42)
                     {
                         // Example: 14 characters give two 7-character codes.
-                        ss = Convert.ToDouble(cc.Length) / 7;
-                        if (ss == 1)
+                        sealCount = Convert.ToDouble(seals.Length) / 7;
+                        if (sealCount == 1)
                         {
-                            dr[0]["sfpb1"] = cc.Substring(0, 7).ToUpper();
+                            dr[0]["sfpb1"] = seals.Substring(0, 7).ToUpper();
                             dr[0]["sfpb2"] = "";
                             dr[0]["sfpb3"] = "";
                             dr[0]["sfpb4"] = "";
@@ -681,61 +681,61 @@ namespace Ixvonix.Client.AppPages_HY
                             dr[0]["sfpb6"] = "";
 
                         }
-                        else if (ss == 2)
+                        else if (sealCount == 2)
                         {
-                            dr[0]["sfpb1"] = cc.Substring(0, 7).ToUpper();
-                            dr[0]["sfpb2"] = cc.Substring(7, 7).ToUpper();
+                            dr[0]["sfpb1"] = seals.Substring(0, 7).ToUpper();
+                            dr[0]["sfpb2"] = seals.Substring(7, 7).ToUpper();
                             dr[0]["sfpb3"] = "";
                             dr[0]["sfpb4"] = "";
                             dr[0]["sfpb5"] = "";
                             dr[0]["sfpb6"] = "";
 
                         }
-                        else if (ss == 3)
+                        else if (sealCount == 3)
                         {
-                            dr[0]["sfpb1"] = cc.Substring(0, 7).ToUpper();
-                            dr[0]["sfpb2"] = cc.Substring(7, 7).ToUpper();
-                            dr[0]["sfpb3"] = cc.Substring(14, 7).ToUpper();
+                            dr[0]["sfpb1"] = seals.Substring(0, 7).ToUpper();
+                            dr[0]["sfpb2"] = seals.Substring(7, 7).ToUpper();
+                            dr[0]["sfpb3"] = seals.Substring(14, 7).ToUpper();
                             dr[0]["sfpb4"] = "";
                             dr[0]["sfpb5"] = "";
                             dr[0]["sfpb6"] = "";
 
                         }
-                        else if (ss == 4)
+                        else if (sealCount == 4)
                         {
-                            dr[0]["sfpb1"] = cc.Substring(0, 7).ToUpper();
-                            dr[0]["sfpb2"] = cc.Substring(7, 7).ToUpper();
-                            dr[0]["sfpb3"] = cc.Substring(14, 7).ToUpper();
-                            dr[0]["sfpb4"] = cc.Substring(21, 7).ToUpper();
+                            dr[0]["sfpb1"] = seals.Substring(0, 7).ToUpper();
+                            dr[0]["sfpb2"] = seals.Substring(7, 7).ToUpper();
+                            dr[0]["sfpb3"] = seals.Substring(14, 7).ToUpper();
+                            dr[0]["sfpb4"] = seals.Substring(21, 7).ToUpper();
                             dr[0]["sfpb5"] = "";
                             dr[0]["sfpb6"] = "";
 
                         }
-                        else if (ss == 5)
+                        else if (sealCount == 5)
                         {
-                            dr[0]["sfpb1"] = cc.Substring(0, 7).ToUpper();
-                            dr[0]["sfpb2"] = cc.Substring(7, 7).ToUpper();
-                            dr[0]["sfpb3"] = cc.Substring(14, 7).ToUpper();
-                            dr[0]["sfpb4"] = cc.Substring(21, 7).ToUpper();
-                            dr[0]["sfpb5"] = cc.Substring(28, 7).ToUpper();
+                            dr[0]["sfpb1"] = seals.Substring(0, 7).ToUpper();
+                            dr[0]["sfpb2"] = seals.Substring(7, 7).ToUpper();
+                            dr[0]["sfpb3"] = seals.Substring(14, 7).ToUpper();
+                            dr[0]["sfpb4"] = seals.Substring(21, 7).ToUpper();
+                            dr[0]["sfpb5"] = seals.Substring(28, 7).ToUpper();
                             dr[0]["sfpb6"] = "";
 
                         }
-                        else if (ss == 6)
+                        else if (sealCount == 6)
                         {
-                            dr[0]["sfpb1"] = cc.Substring(0, 7).ToUpper();
-                            dr[0]["sfpb2"] = cc.Substring(7, 7).ToUpper();
-                            dr[0]["sfpb3"] = cc.Substring(14, 7).ToUpper();
-                            dr[0]["sfpb4"] = cc.Substring(21, 7).ToUpper();
-                            dr[0]["sfpb5"] = cc.Substring(28, 7).ToUpper();
-                            dr[0]["sfpb6"] = cc.Substring(35, 7).ToUpper();
+                            dr[0]["sfpb1"] = seals.Substring(0, 7).ToUpper();
+                            dr[0]["sfpb2"] = seals.Substring(7, 7).ToUpper();
+                            dr[0]["sfpb3"] = seals.Substring(14, 7).ToUpper();
+                            dr[0]["sfpb4"] = seals.Substring(21, 7).ToUpper();
+                            dr[0]["sfpb5"] = seals.Substring(28, 7).ToUpper();
+                            dr[0]["sfpb6"] = seals.Substring(35, 7).ToUpper();
                         }
                     }
-                    dr[0]["sfpbs"] = ss;
+                    dr[0]["sfpbs"] = sealCount;
                 }
                 else
                 {
-                    test = "错误";
+                    sealCheck = "错误";
                     toolTip1.ToolTipTitle = "提示";
                     toolTip1.Show("施封号/蓬布号输入不正确", tableLayoutPanel11, 112, 45, 3000);
                     tb_sfpb.Focus();
