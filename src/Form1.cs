@@ -36,8 +36,8 @@ namespace Ixvonix.Client.AppPages_HY
         /// Date parts taken once, when the form is built; they do not follow the clock past
         /// midnight.
         /// </summary>
-        string k = System.DateTime.Now.Year.ToString(), j = System.DateTime.Now.Month.ToString(), l = System.DateTime.Now.Day.ToString();
-        string flag;
+        string year = System.DateTime.Now.Year.ToString(), month = System.DateTime.Now.Month.ToString(), day = System.DateTime.Now.Day.ToString();
+        string lookupSource;
         string linshihph;
         /// <summary>
         /// Counts the Enter presses in cb_hph_KeyUp. Its parity decides whether focus moves on to
@@ -71,15 +71,15 @@ namespace Ixvonix.Client.AppPages_HY
             // Seeds the operation time. timer2 then overwrites it every second, so whatever is
             // saved is the clock at the moment of saving.
             mtb_zyrq.Text = System.DateTime.Now.ToString();
-            System.Drawing.Rectangle rectagle = System.Windows.Forms.Screen.GetWorkingArea(this);
+            System.Drawing.Rectangle rectangle = System.Windows.Forms.Screen.GetWorkingArea(this);
             panel1.Top = 4;
             panel1.Left = 483;
             // Both panels take 92.5% of the screen working area, for example 1040 px becomes 962
             // px. The designer heights are not used at run time.
-            panel1.Height = Convert.ToInt32(rectagle.Height * 0.925);
+            panel1.Height = Convert.ToInt32(rectangle.Height * 0.925);
             panel2.Top = 4;
             panel2.Left = 4;
-            panel2.Height = Convert.ToInt32(rectagle.Height * 0.925);
+            panel2.Height = Convert.ToInt32(rectangle.Height * 0.925);
             // Order matters here. The waybill grid and the ticket list have to be loaded before
             // setColor walks dgv_yd rows. createGrid has to add the six fixed rows before anything
             // writes into dataGridView1 by index.
@@ -96,7 +96,7 @@ namespace Ixvonix.Client.AppPages_HY
         //货票号查询
         private void chaxun()
         {
-            flag = "CB查询";
+            lookupSource = "CB查询";
             // Fetches the whole day's set from the server on every lookup. Table [0] holds one row
             // per ticket, keyed by hph and hpid.
             rs_hqhw = Srv.bcf.Remove("jfpmzk", zmlm, "Y", "");
@@ -1486,7 +1486,7 @@ namespace Ixvonix.Client.AppPages_HY
         /// </summary>
         private void dgv_yd_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            flag = "DG查询";
+            lookupSource = "DG查询";
             clear_all();
             if (dgv_yd.Rows.Count > 0)
             {
@@ -1510,8 +1510,8 @@ namespace Ixvonix.Client.AppPages_HY
                 mtb_hcbz.Text = dgv_yd.Rows[whichRow].Cells["bz"].Value.ToString();
                 // DBNull values join as empty strings. Trim removes the spaces left by empty seal
                 // fields at the ends.
-                String a = dgv_yd.Rows[whichRow].Cells["sfpb1"].Value + " " + dgv_yd.Rows[whichRow].Cells["sfpb2"].Value + " " + dgv_yd.Rows[whichRow].Cells["sfpb3"].Value + " " + dgv_yd.Rows[whichRow].Cells["sfpb4"].Value + " " + dgv_yd.Rows[whichRow].Cells["sfpb5"].Value + " " + dgv_yd.Rows[whichRow].Cells["sfpb6"].Value;
-                tb_sfpb.Text = a.ToString().Trim();
+                String seals = dgv_yd.Rows[whichRow].Cells["sfpb1"].Value + " " + dgv_yd.Rows[whichRow].Cells["sfpb2"].Value + " " + dgv_yd.Rows[whichRow].Cells["sfpb3"].Value + " " + dgv_yd.Rows[whichRow].Cells["sfpb4"].Value + " " + dgv_yd.Rows[whichRow].Cells["sfpb5"].Value + " " + dgv_yd.Rows[whichRow].Cells["sfpb6"].Value;
+                tb_sfpb.Text = seals.ToString().Trim();
                 mtb_xx.Text = dgv_yd.Rows[whichRow].Cells["xx"].Value.ToString();
                 mtb_xs.Text = dgv_yd.Rows[whichRow].Cells["xs"].Value.ToString();
                 hpid1 = dgv_yd.Rows[whichRow].Cells["hpid"].Value.ToString();
