@@ -261,8 +261,8 @@ namespace Ixvonix.Client.AppPages_HY
 
                     // Example: counted pieces 3 and 5 give 8. Counted weights 1200.5 and 800 give
                     // 2000.5.
-                    tjs += Convert.ToInt32(sjs);
-                    zl += Convert.ToDouble(szl);
+                    tjs += sjs;
+                    zl += szl;
                 }
 
                 dataGridView1.Rows[5].Cells[5].Value = tjs.ToString();
@@ -327,7 +327,7 @@ namespace Ixvonix.Client.AppPages_HY
                         if (mtb_xh1.Text.Length <= 8)
                         {
                             
-                            dt_jzxzk1.Rows[0]["JZXH"] = mtb_xh1.Text.ToString().ToUpper();
+                            dt_jzxzk1.Rows[0]["JZXH"] = mtb_xh1.Text.ToUpper();
                         }
                         else
                         {
@@ -342,7 +342,7 @@ namespace Ixvonix.Client.AppPages_HY
                         if (mtb_xh1.Text.Length <= 8)
                         {
                             
-                            dt_jzxzk1.Rows[0]["JZXH"] = mtb_xh1.Text.ToString().ToUpper();
+                            dt_jzxzk1.Rows[0]["JZXH"] = mtb_xh1.Text.ToUpper();
                         }
                         else
                         {
@@ -354,7 +354,7 @@ namespace Ixvonix.Client.AppPages_HY
                         if (mtb_xh2.Text.Length <= 8)
                         {
                             
-                            dt_jzxzk1.Rows[1]["JZXH"] = mtb_xh2.Text.ToString().ToUpper();
+                            dt_jzxzk1.Rows[1]["JZXH"] = mtb_xh2.Text.ToUpper();
                         }
                         else
                         {
@@ -369,7 +369,7 @@ namespace Ixvonix.Client.AppPages_HY
                         if (mtb_xh1.Text.Length <= 8)
                         {
                             
-                            dt_jzxzk1.Rows[0]["JZXH"] = mtb_xh1.Text.ToString().ToUpper();
+                            dt_jzxzk1.Rows[0]["JZXH"] = mtb_xh1.Text.ToUpper();
                         }
                         else
                         {
@@ -381,7 +381,7 @@ namespace Ixvonix.Client.AppPages_HY
                         if (mtb_xh2.Text.Length <= 8)
                         {
                             
-                            dt_jzxzk1.Rows[1]["JZXH"] = mtb_xh2.Text.ToString().ToUpper();
+                            dt_jzxzk1.Rows[1]["JZXH"] = mtb_xh2.Text.ToUpper();
                         }
                         else
                         {
@@ -393,7 +393,7 @@ namespace Ixvonix.Client.AppPages_HY
                         if (mtb_xh3.Text.Length <= 8)
                         {
                             
-                            dt_jzxzk1.Rows[2]["JZXH"] = mtb_xh3.Text.ToString().ToUpper();
+                            dt_jzxzk1.Rows[2]["JZXH"] = mtb_xh3.Text.ToUpper();
                         }
                         else
                         {
@@ -408,7 +408,7 @@ namespace Ixvonix.Client.AppPages_HY
                         if (mtb_xh1.Text.Length <= 8)
                         {
                             
-                            dt_jzxzk1.Rows[0]["JZXH"] = mtb_xh1.Text.ToString().ToUpper();
+                            dt_jzxzk1.Rows[0]["JZXH"] = mtb_xh1.Text.ToUpper();
                         }
                         else
                         {
@@ -420,7 +420,7 @@ namespace Ixvonix.Client.AppPages_HY
                         if (mtb_xh2.Text.Length <= 8)
                         {
                             
-                            dt_jzxzk1.Rows[1]["JZXH"] = mtb_xh2.Text.ToString().ToUpper();
+                            dt_jzxzk1.Rows[1]["JZXH"] = mtb_xh2.Text.ToUpper();
                         }
                         else
                         {
@@ -432,7 +432,7 @@ namespace Ixvonix.Client.AppPages_HY
                         if (mtb_xh3.Text.Length <= 8)
                         {
                             
-                            dt_jzxzk1.Rows[2]["JZXH"] = mtb_xh3.Text.ToString().ToUpper();
+                            dt_jzxzk1.Rows[2]["JZXH"] = mtb_xh3.Text.ToUpper();
                         }
                         else
                         {
@@ -444,7 +444,7 @@ namespace Ixvonix.Client.AppPages_HY
                         if (mtb_xh4.Text.Length <= 8)
                         {
                             
-                            dt_jzxzk1.Rows[3]["JZXH"] = mtb_xh4.Text.ToString().ToUpper();
+                            dt_jzxzk1.Rows[3]["JZXH"] = mtb_xh4.Text.ToUpper();
                         }
                         else
                         {
@@ -845,7 +845,7 @@ namespace Ixvonix.Client.AppPages_HY
                 jzxzk1["XH"] = "1";
                 if (mtb_xh1.Text.Length <= 8)
                 {
-                    jzxzk1["JZXH"] = mtb_xh1.Text.ToString().ToUpper();
+                    jzxzk1["JZXH"] = mtb_xh1.Text.ToUpper();
                 }
                 else
                 {
@@ -864,7 +864,7 @@ namespace Ixvonix.Client.AppPages_HY
                 jzxzk1["XH"] = "1";
                 if (mtb_xh1.Text.Length <= 8)
                 {
-                    jzxzk1["JZXH"] = mtb_xh1.Text.ToString().ToUpper();
+                    jzxzk1["JZXH"] = mtb_xh1.Text.ToUpper();
                 }
                 else
                 {
@@ -880,7 +880,7 @@ namespace Ixvonix.Client.AppPages_HY
                 jzxzk2["XH"] = "2";
                 if (mtb_xh2.Text.Length <= 8)
                 {
-                    jzxzk2["JZXH"] = mtb_xh2.Text.ToString().ToUpper();
+                    jzxzk2["JZXH"] = mtb_xh2.Text.ToUpper();
                 }
                 else
                 {
@@ -902,7 +902,7 @@ namespace Ixvonix.Client.AppPages_HY
                 jzxzk1["XH"] = "1";
                 if (mtb_xh1.Text.Length <= 8)
                 {
-                    jzxzk1["JZXH"] = mtb_xh1.Text.ToString().ToUpper();
+                    jzxzk1["JZXH"] = mtb_xh1.Text.ToUpper();
                 }
                 else
                 {
@@ -919,7 +919,7 @@ namespace Ixvonix.Client.AppPages_HY
                 jzxzk2["XH"] = "2";
                 if (mtb_xh2.Text.Length <= 8)
                 {
-                    jzxzk2["JZXH"] = mtb_xh2.Text.ToString().ToUpper();
+                    jzxzk2["JZXH"] = mtb_xh2.Text.ToUpper();
                 }
                 else
                 {
@@ -935,7 +935,7 @@ namespace Ixvonix.Client.AppPages_HY
                 jzxzk3["XH"] = "3";
                 if (mtb_xh3.Text.Length <= 8)
                 {
-                    jzxzk3["JZXH"] = mtb_xh3.Text.ToString().ToUpper();
+                    jzxzk3["JZXH"] = mtb_xh3.Text.ToUpper();
                 }
                 else
                 {
@@ -956,7 +956,7 @@ namespace Ixvonix.Client.AppPages_HY
                 jzxzk1["XH"] = "1";
                 if (mtb_xh1.Text.Length <= 8)
                 {
-                    jzxzk1["JZXH"] = mtb_xh1.Text.ToString().ToUpper();
+                    jzxzk1["JZXH"] = mtb_xh1.Text.ToUpper();
                 }
                 else
                 {
@@ -974,7 +974,7 @@ namespace Ixvonix.Client.AppPages_HY
                 jzxzk2["XH"] = "2";
                 if (mtb_xh2.Text.Length <= 8)
                 {
-                    jzxzk2["JZXH"] = mtb_xh2.Text.ToString().ToUpper();
+                    jzxzk2["JZXH"] = mtb_xh2.Text.ToUpper();
                 }
                 else
                 {
@@ -993,7 +993,7 @@ namespace Ixvonix.Client.AppPages_HY
                 jzxzk3["XH"] = "3";
                 if (mtb_xh3.Text.Length <= 8)
                 {
-                    jzxzk3["JZXH"] = mtb_xh3.Text.ToString().ToUpper();
+                    jzxzk3["JZXH"] = mtb_xh3.Text.ToUpper();
                 }
                 else
                 {
@@ -1011,7 +1011,7 @@ namespace Ixvonix.Client.AppPages_HY
                 jzxzk4["XH"] = "4";
                 if (mtb_xh4.Text.Length <= 8)
                 {
-                    jzxzk4["JZXH"] = mtb_xh4.Text.ToString().ToUpper();
+                    jzxzk4["JZXH"] = mtb_xh4.Text.ToUpper();
                 }
                 else
                 {
@@ -1386,7 +1386,7 @@ namespace Ixvonix.Client.AppPages_HY
         private void dataGridView1_CellEndEdit(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             // Any edit to a counted cell recomputes the totals and may toggle Save.
-            if (dataGridView1.CurrentCell.OwningColumn.HeaderText.ToString().Trim() == "铁件数" || dataGridView1.CurrentCell.OwningColumn.HeaderText.ToString().Trim() == "铁重(kg)")
+            if (dataGridView1.CurrentCell.OwningColumn.HeaderText.Trim() == "铁件数" || dataGridView1.CurrentCell.OwningColumn.HeaderText.Trim() == "铁重(kg)")
             {
                 zhongjie();
             }
@@ -1511,7 +1511,7 @@ namespace Ixvonix.Client.AppPages_HY
                 // DBNull values join as empty strings. Trim removes the spaces left by empty seal
                 // fields at the ends.
                 String seals = dgv_yd.Rows[whichRow].Cells["sfpb1"].Value + " " + dgv_yd.Rows[whichRow].Cells["sfpb2"].Value + " " + dgv_yd.Rows[whichRow].Cells["sfpb3"].Value + " " + dgv_yd.Rows[whichRow].Cells["sfpb4"].Value + " " + dgv_yd.Rows[whichRow].Cells["sfpb5"].Value + " " + dgv_yd.Rows[whichRow].Cells["sfpb6"].Value;
-                tb_sfpb.Text = seals.ToString().Trim();
+                tb_sfpb.Text = seals.Trim();
                 mtb_xx.Text = dgv_yd.Rows[whichRow].Cells["xx"].Value.ToString();
                 mtb_xs.Text = dgv_yd.Rows[whichRow].Cells["xs"].Value.ToString();
                 hpid1 = dgv_yd.Rows[whichRow].Cells["hpid"].Value.ToString();
@@ -1614,7 +1614,7 @@ namespace Ixvonix.Client.AppPages_HY
             {
                 // The null test is always true, so any Return press runs the lookup, even with
                 // empty text.
-                if ((e.KeyData == Keys.Return) && ((System.Object)cb_hph.Text.Trim() != null || cb_hph.Text.Trim() != ""))
+                if ((e.KeyData == Keys.Return) && (cb_hph.Text.Trim() != null || cb_hph.Text.Trim() != ""))
                 {
                     counter++;
                     chaxun();
@@ -1949,9 +1949,9 @@ namespace Ixvonix.Client.AppPages_HY
         {
             // The date text is parsed and reformatted as yyyy-MM-dd for the server. The Substring
             // keeps all ten characters.
-            String dtp = DateTime.Parse(dtp_ydrq.Text.ToString()).ToString("yyyy-MM-dd");
+            String dtp = DateTime.Parse(dtp_ydrq.Text).ToString("yyyy-MM-dd");
             
-            String dtp1=dtp.ToString().Substring(0,10);
+            String dtp1=dtp.Substring(0,10);
                         
             rs = Srv.bcf.Remove("HYSfhMgr", zmlm, "Y",dtp1);
                        
