@@ -166,10 +166,8 @@ namespace Ixvonix.Client.AppPages_HY
                 // Container rows come back ordered by xh, so row k maps to box k+1 on screen.
                 sql = "select * from hy_jzxzk where pid='" + sqlStr(hpid1) + "' order by xh asc";
                 rs = Srv.bcf.Save("jfzmpym", Srv.OnlineUser.StationCode, "", tname, sql);
-                System.Data.DataTable dt = new DataTable();
-                dt = (System.Data.DataTable)rs.Data;
-                int rec = 0;
-                rec =((System.Data.DataTable)rs.Data).Rows.Count;
+                System.Data.DataTable dt = (System.Data.DataTable)rs.Data;
+                int rec = ((System.Data.DataTable)rs.Data).Rows.Count;
                 // Only counts 1 to 4 are shown. Boxes above the count are not cleared here.
                 if (rec >0)
                 {
@@ -208,9 +206,7 @@ namespace Ixvonix.Client.AppPages_HY
         //省市
         private void dz_sss()
         {          
-            string dzmm = mtb_dzm.Text.Trim();
-
-            rs = Srv.bcf.Remove("JSLMgr", Srv.OnlineUser.StationCode, dzmm);
+            rs = Srv.bcf.Remove("JSLMgr", Srv.OnlineUser.StationCode, mtb_dzm.Text.Trim());
             
             if (rs.Data != null)
             {
@@ -302,7 +298,6 @@ namespace Ixvonix.Client.AppPages_HY
             // Reloads the day's ticket table. The typed number must be that of the loaded ticket
             // (hpid1), whose row u_zypk edits and which is sent back as the first table of the save.
             rs_hqhw = Srv.bcf.Remove("jfpmzk", zmlm, "Y", "");
-            dt_hqhw = new DataTable();
             dt_hqhw = ((System.Collections.Generic.List<System.Data.DataTable>)rs_hqhw.Data)[0];
             System.Data.DataRow[] dr = dt_hqhw.Select("hph='" + sqlStr(cb_hph.Text.Trim()) + "' and hpid='" + sqlStr(hpid1) + "'");
             if (dr.Length > 0)
@@ -313,8 +308,7 @@ namespace Ixvonix.Client.AppPages_HY
                 sql = "select * from hy_jzxzk where pid='" + sqlStr(hpid1) + "' and zmlm='" + sqlStr(zmlm) + "' order by pk asc";
                 rs = Srv.bcf.Save("jfzmpym", Srv.OnlineUser.StationCode, "", tname, sql);
                 dt_jzxzk1 = (System.Data.DataTable)rs.Data;
-                int jzxs = 0;
-                jzxs=((System.Data.DataTable)rs.Data).Rows.Count;
+                int jzxs = ((System.Data.DataTable)rs.Data).Rows.Count;
                 
                 
 
@@ -580,9 +574,7 @@ namespace Ixvonix.Client.AppPages_HY
             dr[0]["bz"] = mtb_hcbz.Text.Trim();
             // Seal or tarpaulin text. Spaces and line breaks are removed, and what remains must be a
             // run of equal-length codes, either all 5 or all 7 characters.
-            string aa = tb_sfpb.Text;
-            string bb = aa.Replace(" ", "");
-            string seals = bb.Replace(Environment.NewLine, "");
+            string seals = tb_sfpb.Text.Replace(" ", "").Replace(Environment.NewLine, "");
             sealCheck = "正确";
             if (seals.Length > 0)
             {
@@ -1523,8 +1515,7 @@ namespace Ixvonix.Client.AppPages_HY
             tname = "HY_CYB";
             sql = "select * from hy_cyb where hpid='" + sqlStr(hpid1) + "' and hph='" + sqlStr(linshihph) + "'";
             rs = Srv.bcf.Save("jfzmpym", Srv.OnlineUser.StationCode, "", tname, sql);
-            System.Data.DataTable dt = new DataTable();
-            dt= (System.Data.DataTable)rs.Data;
+            System.Data.DataTable dt = (System.Data.DataTable)rs.Data;
             // A null carriage result shows the connection error and skips the container and goods
             // reload.
             if (dt != null)
@@ -1541,10 +1532,8 @@ namespace Ixvonix.Client.AppPages_HY
             tname = "HY_JZXZK";
             sql = "select * from hy_jzxzk where pid='" + sqlStr(hpid1) + "' order by xh asc";
             rs = Srv.bcf.Save("jfzmpym", Srv.OnlineUser.StationCode, "", tname, sql);
-            System.Data.DataTable dt_jzxzk = new DataTable();
-            dt_jzxzk = (System.Data.DataTable)rs.Data;
-            int rec = 0;
-            rec = ((System.Data.DataTable)rs.Data).Rows.Count;
+            System.Data.DataTable dt_jzxzk = (System.Data.DataTable)rs.Data;
+            int rec = ((System.Data.DataTable)rs.Data).Rows.Count;
             if (rec > 0)
             {
                 if (rec == 1)
@@ -1574,8 +1563,7 @@ namespace Ixvonix.Client.AppPages_HY
             // behind.
             clear_grid1();
             rs = Srv.bcf.Remove("jfpmzk", zmlm, "", hpid1);
-            System.Data.DataTable dtnj = new DataTable();
-            dtnj = ((System.Collections.Generic.List<System.Data.DataTable>)rs.Data)[1];
+            System.Data.DataTable dtnj = ((System.Collections.Generic.List<System.Data.DataTable>)rs.Data)[1];
             int n = ((System.Collections.Generic.List<System.Data.DataTable>)rs.Data)[1].Rows.Count;
             
             if (n > 0)
@@ -1659,8 +1647,7 @@ namespace Ixvonix.Client.AppPages_HY
                         // type and its marked load weight.
                         if (mtb_ch.Text.Trim().Length == 7)
                         {
-                            System.Data.DataTable dt = new DataTable();
-                            dt = (DataTable)Srv.bcf.Find("jfcz", Srv.OnlineUser.StationCode, mtb_ch.Text.Trim().ToUpper()).Data;
+                            System.Data.DataTable dt = (DataTable)Srv.bcf.Find("jfcz", Srv.OnlineUser.StationCode, mtb_ch.Text.Trim().ToUpper()).Data;
                             // Assumes the lookup returns a table. An empty one leaves the type for
                             // the clerk to type in.
                             if (dt.Rows.Count == 0)
@@ -1882,10 +1869,9 @@ namespace Ixvonix.Client.AppPages_HY
         {
             if (e.KeyChar == 13)
             {
-                String a = mtb_hqhw.Text.Trim();
                 // Resolves what was typed into a storage spot. Table [2] of the reply holds
                 // matches, and the first hz replaces the text.
-                rs_hqhw = Srv.bcf.Remove("jfpmpym", Srv.OnlineUser.StationCode, "", a, "", "", "");
+                rs_hqhw = Srv.bcf.Remove("jfpmpym", Srv.OnlineUser.StationCode, "", mtb_hqhw.Text.Trim(), "", "", "");
                 
                 dt_hqhw = ((System.Data.DataTable[])rs_hqhw.Data)[2];
                 if (dt_hqhw.Rows.Count > 0)
@@ -1912,8 +1898,7 @@ namespace Ixvonix.Client.AppPages_HY
             tname = "HY_HGJK";
             sql = "select * from hy_zypk join hy_hgjk on hy_zypk.hpid=hy_hgjk.hpid and hy_hgjk.hgj='16'";
             rs = Srv.bcf.Save("jfzmpym", Srv.OnlineUser.StationCode, "", tname, sql);
-            System.Data.DataTable dt = new DataTable();
-            dt = (System.Data.DataTable)rs.Data;
+            System.Data.DataTable dt = (System.Data.DataTable)rs.Data;
             if (dt != null)
             {
                 int gjkjs = dt.Rows.Count;
