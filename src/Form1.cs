@@ -139,7 +139,7 @@ namespace Ixvonix.Client.AppPages_HY
                 // Table [1] of the per-ticket call holds the goods lines in server order. Row i
                 // here becomes grid row i.
                 dt_pmzk = ((System.Collections.Generic.List<System.Data.DataTable>)rs.Data)[1];
-                int n = ((System.Collections.Generic.List<System.Data.DataTable>)rs.Data)[1].Rows.Count;
+                int n = dt_pmzk.Rows.Count;
                 // Only rows 0 to 4 are cleared. Row 5 is the totals row and is refilled by
                 // zhongjie.
                 for (int i = 0; i < 5; i++)
@@ -167,7 +167,7 @@ namespace Ixvonix.Client.AppPages_HY
                 sql = "select * from hy_jzxzk where pid='" + sqlStr(hpid1) + "' order by xh asc";
                 rs = Srv.bcf.Save("jfzmpym", Srv.OnlineUser.StationCode, "", tname, sql);
                 System.Data.DataTable dt = (System.Data.DataTable)rs.Data;
-                int rec = ((System.Data.DataTable)rs.Data).Rows.Count;
+                int rec = dt.Rows.Count;
                 // Only counts 1 to 4 are shown. Boxes above the count are not cleared here.
                 if (rec >0)
                 {
@@ -226,7 +226,7 @@ namespace Ixvonix.Client.AppPages_HY
             // count are ignored in the totals.
             rs = Srv.bcf.Remove("jfpmzk", zmlm, "", hpid1);
             dt_pmzk = ((System.Collections.Generic.List<System.Data.DataTable>)rs.Data)[1];
-            int n = ((System.Collections.Generic.List<System.Data.DataTable>)rs.Data)[1].Rows.Count;
+            int n = dt_pmzk.Rows.Count;
             
             if (n > 0)
             {
@@ -308,7 +308,7 @@ namespace Ixvonix.Client.AppPages_HY
                 sql = "select * from hy_jzxzk where pid='" + sqlStr(hpid1) + "' and zmlm='" + sqlStr(zmlm) + "' order by pk asc";
                 rs = Srv.bcf.Save("jfzmpym", Srv.OnlineUser.StationCode, "", tname, sql);
                 dt_jzxzk1 = (System.Data.DataTable)rs.Data;
-                int jzxs = ((System.Data.DataTable)rs.Data).Rows.Count;
+                int jzxs = dt_jzxzk1.Rows.Count;
                 
                 
 
@@ -1520,7 +1520,7 @@ namespace Ixvonix.Client.AppPages_HY
             // reload.
             if (dt != null)
             {
-                if (((System.Data.DataTable)rs.Data).Rows.Count > 0)
+                if (dt.Rows.Count > 0)
                 {
                     mtb_ch.Text = dt.Rows[0]["ch"].ToString();
                     mtb_cz.Text = dt.Rows[0]["cz"].ToString();
@@ -1533,7 +1533,7 @@ namespace Ixvonix.Client.AppPages_HY
             sql = "select * from hy_jzxzk where pid='" + sqlStr(hpid1) + "' order by xh asc";
             rs = Srv.bcf.Save("jfzmpym", Srv.OnlineUser.StationCode, "", tname, sql);
             System.Data.DataTable dt_jzxzk = (System.Data.DataTable)rs.Data;
-            int rec = ((System.Data.DataTable)rs.Data).Rows.Count;
+            int rec = dt_jzxzk.Rows.Count;
             if (rec > 0)
             {
                 if (rec == 1)
@@ -1564,7 +1564,7 @@ namespace Ixvonix.Client.AppPages_HY
             clear_grid1();
             rs = Srv.bcf.Remove("jfpmzk", zmlm, "", hpid1);
             System.Data.DataTable dtnj = ((System.Collections.Generic.List<System.Data.DataTable>)rs.Data)[1];
-            int n = ((System.Collections.Generic.List<System.Data.DataTable>)rs.Data)[1].Rows.Count;
+            int n = dtnj.Rows.Count;
             
             if (n > 0)
             {
