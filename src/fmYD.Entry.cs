@@ -447,19 +447,19 @@ namespace Ixvonix.Client.AppPages_HY
 
         private void pbxUpDown_Click(object sender, EventArgs e)
         {
-            if (this._opstate)
+            if (this.foldEnabled)
             {
-                if (this._hitnumview % 2 != 0)
+                if (this.foldClicks % 2 != 0)
                 {
-                    this._Ctrl_sCInner.SplitterDistance = this._Ctrl_sCInner.Height / 2;
+                    this.scEntryList.SplitterDistance = this.scEntryList.Height / 2;
                     this.pbxUpDown.BackgroundImage = Images.Dn;
                 }
                 else
                 {
-                    this._Ctrl_sCInner.SplitterDistance = this._Ctrl_sCInner.Height - 28;
+                    this.scEntryList.SplitterDistance = this.scEntryList.Height - 28;
                     this.pbxUpDown.BackgroundImage = Images.Up;
                 }
-                this._hitnumview++;
+                this.foldClicks++;
             }
         }
 

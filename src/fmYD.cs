@@ -9,7 +9,7 @@ namespace Ixvonix.Client.AppPages_HY
 {
     public partial class fmYD : Form
     {
-        bool _opstate = true;
+        bool foldEnabled = true;
         private System.ComponentModel.IContainer components = null;
         private DataTable dtFMOS = new DataTable();
         private DataTable dtPM = new DataTable();
@@ -40,7 +40,7 @@ namespace Ixvonix.Client.AppPages_HY
         private int x;
         private int y;
         private DataTable dtBZ;
-        private int _hitnumview = 0;
+        private int foldClicks = 0;
         
         public fmYD()
         {

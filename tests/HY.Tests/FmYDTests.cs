@@ -573,7 +573,7 @@ namespace HY.Tests
             C<Button>("btnFMOSSX").PerformClick();
             Assert.Equal(P1, C<ListView>("lvFMOS").Items[0].Text);
 
-            SplitContainer sc = C<SplitContainer>("_Ctrl_sCInner");
+            SplitContainer sc = C<SplitContainer>("scEntryList");
             Ui.Call(f, "pbxUpDown_Click", null, EventArgs.Empty);
             Assert.Equal(sc.Height - 28, sc.SplitterDistance);
             Ui.Call(f, "pbxUpDown_Click", null, EventArgs.Empty);
