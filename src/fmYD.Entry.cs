@@ -566,9 +566,9 @@ namespace Ixvonix.Client.AppPages_HY
 
         private void lvYD_Click(object sender, EventArgs e)
         {
-            string hpid = this.lvYD.SelectedItems[0].Text;
-            this.cbxYDH.Text = hpid;
-            DispOneYD(hpid);
+            string hph = this.lvYD.SelectedItems[0].Text;
+            this.cbxYDH.Text = hph;
+            DispOneYD(hph);
         }
 
         private void cbxYSHM_SelectedIndexChanged(object sender, EventArgs e)

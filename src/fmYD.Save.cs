@@ -220,15 +220,15 @@ namespace Ixvonix.Client.AppPages_HY
                     {
                         continue;
                     }
-                    string pmStirng = (dgvGrid.Rows[i].Cells[0].Value != null && !dgvGrid.Rows[i].Cells[0].Value.Equals(""))
+                    string pmString = (dgvGrid.Rows[i].Cells[0].Value != null && !dgvGrid.Rows[i].Cells[0].Value.Equals(""))
                         ? dgvGrid.Rows[i].Cells[0].Value.ToString() : "";
-                    if (dtPMZK.Rows[i]["pm"].ToString() != pmStirng)//品名表中如果改名，需要改码
+                    if (dtPMZK.Rows[i]["pm"].ToString() != pmString)//品名表中如果改名，需要改码
                     {
-                        dtPMZK.Rows[i]["pm"] = pmStirng;
+                        dtPMZK.Rows[i]["pm"] = pmString;
                         // A renamed goods line also gets a new code from dicPM. A name that is not
                         // a key in dicPM, including the empty string when a line is cleared,
                         // throws KeyNotFoundException.
-                        dtPMZK.Rows[i]["pmdm"] = dicPM[pmStirng];
+                        dtPMZK.Rows[i]["pmdm"] = dicPM[pmString];
                     }
                     int js = (dgvGrid.Rows[i].Cells[1].Value != null && !dgvGrid.Rows[i].Cells[1].Value.Equals(""))
                         ? Convert.ToInt32(dgvGrid.Rows[i].Cells[1].Value.ToString()) : 0;
@@ -774,9 +774,9 @@ namespace Ixvonix.Client.AppPages_HY
                             drNQY["HPH"] = strHph4 + i;
                             // Copies ask "njf" with zmlm, while the first waybill used the station
                             // code.
-                            Result Re1 = Srv.bcf.Get("njf", zmlm, "");
+                            Result reHpid = Srv.bcf.Get("njf", zmlm, "");
                             // The copy's id is local: the hpid field keeps the id of the waybill shown.
-                            string hpid = Re1.Text.Trim();
+                            string hpid = reHpid.Text.Trim();
                             drNQY["HPID"] = hpid;
 
                             DataRow drNQY_Clone = dtJF.NewRow();

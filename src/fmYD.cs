@@ -254,12 +254,12 @@ namespace Ixvonix.Client.AppPages_HY
         /// <param name="e"></param>
         private void dgvGrid_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            string hearText = dgvGrid.SelectedCells[0].OwningColumn.HeaderText;
+            string headerText = dgvGrid.SelectedCells[0].OwningColumn.HeaderText;
             // Validation runs only while a single cell is selected, and the column is chosen by
             // its header text.
             if (dgvGrid.SelectedCells.Count == 1)
             {
-                if (hearText == "件数")
+                if (headerText == "件数")
                 {
                     try
                     {
@@ -287,7 +287,7 @@ namespace Ixvonix.Client.AppPages_HY
                     }
 
                 }
-                else if (hearText == "物品价格")
+                else if (headerText == "物品价格")
                 {
                     try
                     {
@@ -308,7 +308,7 @@ namespace Ixvonix.Client.AppPages_HY
                         e.Cancel = true;
                     }
                 }
-                else if (hearText == "托运人确定重量(公斤)")
+                else if (headerText == "托运人确定重量(公斤)")
                 {
                     try
                     {
@@ -520,7 +520,7 @@ namespace Ixvonix.Client.AppPages_HY
             lbYSHM.Text = jhh + (hpxh + 1); //航港证明编号
             txtFZ.Text = lvFMOS.SelectedItems[0].SubItems[1].Text.Trim();
             fzh = lvFMOS.SelectedItems[0].SubItems[2].Text.Trim();
-            string mdd3 = lvFMOS.SelectedItems[0].SubItems[3].Text.ToString();
+            string dzm = lvFMOS.SelectedItems[0].SubItems[3].Text.ToString();
             dzh = lvFMOS.SelectedItems[0].SubItems[4].Text.ToString();
             lbSS.Text = lvFMOS.SelectedItems[0].SubItems[5].Text.ToString();
             txtTMC.Text = lvFMOS.SelectedItems[0].SubItems[6].Text.ToString();
@@ -540,7 +540,7 @@ namespace Ixvonix.Client.AppPages_HY
                 dicPM.Add(pm, pmdm);
             }
 
-            txtDZ.Text = mdd3;
+            txtDZ.Text = dzm;
             txtTZZ.Text = null;
             txtSZZ.Text = null;
             mtxtTDH.Text = null;
