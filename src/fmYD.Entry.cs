@@ -291,15 +291,15 @@ namespace Ixvonix.Client.AppPages_HY
 
         private void dgvGrid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            y = this.dgvGrid.CurrentCell.ColumnIndex;
-            x = this.dgvGrid.CurrentCell.RowIndex;
+            editCol = this.dgvGrid.CurrentCell.ColumnIndex;
+            editRow = this.dgvGrid.CurrentCell.RowIndex;
         }
 
         private void dgvGrid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
-                string txt = dgvGrid[y, x].OwningColumn.HeaderText;
+                string txt = dgvGrid[editCol, editRow].OwningColumn.HeaderText;
                 if (txt.Equals("货物名称"))
                 {
                     Rectangle r = dgvGrid.GetCellDisplayRectangle(dgvGrid.CurrentCell.ColumnIndex, dgvGrid.CurrentCell.RowIndex, false);
@@ -407,7 +407,7 @@ namespace Ixvonix.Client.AppPages_HY
             if (e.KeyData == Keys.Return)
             {
                 string s = lbxPM.SelectedItem.ToString();
-                this.dgvGrid[y, x].Value = s;
+                this.dgvGrid[editCol, editRow].Value = s;
                 this.lbxPM.Items.Clear();
                 this.lbxPM.Visible = false;
                 this.dgvGrid.Focus();
@@ -428,7 +428,7 @@ namespace Ixvonix.Client.AppPages_HY
 
         private void lbxBZ_DoubleClick(object sender, EventArgs e)
         {
-            this.dgvGrid[y, x].Value = lbxBZ.SelectedItem.ToString();
+            this.dgvGrid[editCol, editRow].Value = lbxBZ.SelectedItem.ToString();
             this.lbxBZ.Visible = false;
             this.lbxBZ.Items.Clear();
             this.dgvGrid.Focus();
@@ -438,7 +438,7 @@ namespace Ixvonix.Client.AppPages_HY
         {
             if (e.KeyData == Keys.Return)
             {
-                this.dgvGrid[y, x].Value = lbxBZ.SelectedItem.ToString();
+                this.dgvGrid[editCol, editRow].Value = lbxBZ.SelectedItem.ToString();
                 this.lbxBZ.Items.Clear();
                 this.lbxBZ.Visible = false;
                 this.dgvGrid.Focus();

@@ -357,17 +357,17 @@ namespace Ixvonix.Client.AppPages_HY
 
         private void lbxBZ_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // y and x hold the grid cell being edited; the chosen list entry is written into that
+            // editCol and editRow hold the grid cell being edited; the chosen list entry is written into that
             // cell.
             // Mono raises this once more after a double-click has cleared the list; nothing is selected then.
             if (lbxBZ.SelectedItem == null) return;
-            dgvGrid[y, x].Value = lbxBZ.SelectedItem.ToString();
+            dgvGrid[editCol, editRow].Value = lbxBZ.SelectedItem.ToString();
         }
 
         private void lbxPM_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (lbxPM.SelectedItem == null) return;
-            dgvGrid[y, x].Value = lbxPM.SelectedItem.ToString();
+            dgvGrid[editCol, editRow].Value = lbxPM.SelectedItem.ToString();
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)

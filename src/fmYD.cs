@@ -37,8 +37,8 @@ namespace Ixvonix.Client.AppPages_HY
         private string hpid;
         private string fzlm;
         private string dzlm;
-        private int x;
-        private int y;
+        private int editRow;
+        private int editCol;
         private DataTable dtBZ;
         private int foldClicks = 0;
         
