@@ -204,7 +204,6 @@ namespace Ixvonix.Client.AppPages_HY
             clearYD();
             cbxZCLX1.Enabled = false;
 
-            string tablename = "hy_zypk";
             DataRow[] drs = dtZYPK.Select("hph='" + ydh + "'");
             hpid = "";
             if (drs != null && drs.Length > 0)

@@ -466,10 +466,6 @@ namespace Ixvonix.Client.AppPages_HY
             }
             txtTJSL.Text = null;
 
-            string mdd1 = txtTZZ.Text != null ? txtTZZ.Text.ToString().Trim() : "";
-            string mdd2 = txtSZZ.Text != null ? txtSZZ.Text.ToString().Trim() : "";
-            string fhdwmc = mtxtTDH.Text.ToString().Trim();
-            string shidc = mtxtSDH.Text.ToString().Trim();
             string jhh = lvFMOS.SelectedItems[0].Text.ToString();//计划号
             // SubItems 9 and 10 follow the order in which DispFMOS adds the PZCS and LJWCCS
             // columns. Changing that order shifts these indexes.
