@@ -19,7 +19,7 @@ namespace Ixvonix.Client.AppPages_HY
                 // list's code rather than the partial input.
                 txtDZ.Text = lbxDZM.SelectedItem.ToString();
                     string 盘码 = txtDZ.Text.Trim();
-                    Result res = (Result)Srv.bcf.Remove("JSLMgr",
+                    Result res = Srv.bcf.Remove("JSLMgr",
                            Srv.OnlineUser.StationCode,
                            盘码);
                     // lbSS only changes when the result carries non-empty data. Otherwise the

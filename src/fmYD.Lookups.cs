@@ -54,7 +54,7 @@ namespace Ixvonix.Client.AppPages_HY
                 // Two messages follow: a general hint to check the printer setup, then the text of
                 // the exception.
                 MessageBox.Show("请检查打印配置!");
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
 
         }

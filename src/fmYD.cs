@@ -188,7 +188,7 @@ namespace Ixvonix.Client.AppPages_HY
                     DataGridViewSelectedRowCollection rows = dgvGrid.SelectedRows;
                     for (int i = 0; i < rows.Count; i++)
                     {
-                        int index = Convert.ToInt32(rows[i].Index);
+                        int index = rows[i].Index;
                         // Grid row positions are taken as row positions in dtPMZK. Rows past the end
                         // of the table are ignored, and Delete only marks the row as deleted until
                         // changes are accepted.
@@ -224,7 +224,7 @@ namespace Ixvonix.Client.AppPages_HY
                     DataGridViewSelectedRowCollection rows = dgvGrid.SelectedRows;
                     for (int i = 0; i < rows.Count; i++)
                     {
-                        int index = Convert.ToInt32(rows[i].Index);
+                        int index = rows[i].Index;
                         if (index < dtPMZK.Rows.Count)
                         {
                             dtPMZK.Rows[index].Delete();
@@ -466,11 +466,11 @@ namespace Ixvonix.Client.AppPages_HY
             }
             txtTJSL.Text = null;
 
-            string jhh = lvFMOS.SelectedItems[0].Text.ToString();//计划号
+            string jhh = lvFMOS.SelectedItems[0].Text;//计划号
             // SubItems 9 and 10 follow the order in which DispFMOS adds the PZCS and LJWCCS
             // columns. Changing that order shifts these indexes.
-            string pzcs = lvFMOS.SelectedItems[0].SubItems[9].Text.ToString();//航班的配载次数、当前完成的装车次数、剩余次数
-            string wccs = lvFMOS.SelectedItems[0].SubItems[10].Text.ToString();
+            string pzcs = lvFMOS.SelectedItems[0].SubItems[9].Text;//航班的配载次数、当前完成的装车次数、剩余次数
+            string wccs = lvFMOS.SelectedItems[0].SubItems[10].Text;
             // An empty count cell is read as 0, so a plan with both counts blank counts as
             // finished in the check below.
             this.pzcs = pzcs != null && !pzcs.Equals("") ? Convert.ToInt32(pzcs) : 0;
@@ -516,19 +516,19 @@ namespace Ixvonix.Client.AppPages_HY
             lbYSHM.Text = jhh + (hpxh + 1); //航港证明编号
             txtFZ.Text = lvFMOS.SelectedItems[0].SubItems[1].Text.Trim();
             fzh = lvFMOS.SelectedItems[0].SubItems[2].Text.Trim();
-            string dzm = lvFMOS.SelectedItems[0].SubItems[3].Text.ToString();
-            dzh = lvFMOS.SelectedItems[0].SubItems[4].Text.ToString();
-            lbSS.Text = lvFMOS.SelectedItems[0].SubItems[5].Text.ToString();
-            txtTMC.Text = lvFMOS.SelectedItems[0].SubItems[6].Text.ToString();
-            txtSHR.Text = lvFMOS.SelectedItems[0].SubItems[7].Text.ToString();
-            string pm = lvFMOS.SelectedItems[0].SubItems[8].Text.ToString();//该飞机整体的品名
+            string dzm = lvFMOS.SelectedItems[0].SubItems[3].Text;
+            dzh = lvFMOS.SelectedItems[0].SubItems[4].Text;
+            lbSS.Text = lvFMOS.SelectedItems[0].SubItems[5].Text;
+            txtTMC.Text = lvFMOS.SelectedItems[0].SubItems[6].Text;
+            txtSHR.Text = lvFMOS.SelectedItems[0].SubItems[7].Text;
+            string pm = lvFMOS.SelectedItems[0].SubItems[8].Text;//该飞机整体的品名
             // The spinner is capped at the number of loads still open. For example, pzcs 5 with
             // wccs 2 gives a maximum of 3.
             this.sycs = this.pzcs - this.wccs;
             nudZS.Maximum = this.sycs;
             dgvGrid.Rows[0].Cells[0].Value = pm;
-            string pmdm = lvFMOS.SelectedItems[0].SubItems[11].Text.ToString();
-            cz = lvFMOS.SelectedItems[0].SubItems[12].Text.ToString();
+            string pmdm = lvFMOS.SelectedItems[0].SubItems[11].Text;
+            cz = lvFMOS.SelectedItems[0].SubItems[12].Text;
             // Only the first code seen for a goods name is kept. Later plans with the same name do
             // not replace it.
             if (!dicPM.ContainsKey(pm))
