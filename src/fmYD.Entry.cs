@@ -1,15 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Windows.Forms;
 
 using Ixvonix.Common;
 using Ixvonix.Client.PresentationService;
-
-using System.Drawing.Imaging;
-using Ixvonix.Client.AppPages_HD;
 
 namespace Ixvonix.Client.AppPages_HY
 {

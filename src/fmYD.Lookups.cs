@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using Ixvonix.Common;
 using Ixvonix.Client.PresentationService;
 using System.Data;
-using Ixvonix.Client.AppPages_HD;
 
 namespace Ixvonix.Client.AppPages_HY
 {

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Ixvonix.Common;
-
-using System.Data.SqlClient;
 
 using System.Drawing;
 using System.Drawing.Printing;

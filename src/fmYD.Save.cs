@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using Ixvonix.Common;
 using Ixvonix.Client.PresentationService;
-using Ixvonix.Client.AppPages_HD;
 
 namespace Ixvonix.Client.AppPages_HY
 {
