@@ -42,8 +42,7 @@ namespace Ixvonix.Client.AppPages_HY
             this.lbxFHR.Items.Clear();
             if (this.txtTMC.Text != null && !this.txtTMC.Text.Trim().Equals(""))
             {
-                DataTable dtFHR = new DataTable();
-                dtFHR = (DataTable)Srv.bcf.Find("jfsfhr", Srv.OnlineUser.StationCode, this.txtTMC.Text.Trim().ToUpper()).Data;
+                DataTable dtFHR = (DataTable)Srv.bcf.Find("jfsfhr", Srv.OnlineUser.StationCode, this.txtTMC.Text.Trim().ToUpper()).Data;
                 if (dtFHR != null && dtFHR.Rows.Count > 0)
                 {
                     foreach (DataRow dr in dtFHR.Rows)
@@ -69,8 +68,7 @@ namespace Ixvonix.Client.AppPages_HY
             this.lbxSHR.Items.Clear();
             if (this.txtSHR.Text != null && !this.txtSHR.Text.Trim().Equals(""))
             {
-                DataTable dtSHR = new DataTable();
-                dtSHR = (DataTable)Srv.bcf.Find("jfsfhr", Srv.OnlineUser.StationCode, this.txtSHR.Text.Trim().ToUpper()).Data;
+                DataTable dtSHR = (DataTable)Srv.bcf.Find("jfsfhr", Srv.OnlineUser.StationCode, this.txtSHR.Text.Trim().ToUpper()).Data;
                 if (dtSHR != null && dtSHR.Rows.Count > 0)
                 {
                     foreach (DataRow dr in dtSHR.Rows)

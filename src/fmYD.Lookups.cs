@@ -193,11 +193,10 @@ namespace Ixvonix.Client.AppPages_HY
         {
                 if (txtHW.Text != null && !txtHW.Text.Trim().Equals(""))
                 {
-                    DataTable dtHP = new DataTable();
                     // The third table of the result holds the goods rows; column 3 is shown as the
                     // hint. With several matches the last row wins.
                     Result r = Srv.bcf.Remove("jfpmpym", Srv.OnlineUser.StationCode, "", txtHW.Text.Trim().ToUpper(), "", "", "");
-                    dtHP=((DataTable[])r.Data)[2];
+                    DataTable dtHP=((DataTable[])r.Data)[2];
                     if (dtHP.Rows.Count > 0)
                     {
                         foreach (DataRow dr in dtHP.Rows)
