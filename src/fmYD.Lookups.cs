@@ -340,11 +340,11 @@ namespace Ixvonix.Client.AppPages_HY
         private void button1_Click(object sender, EventArgs e)
         {
             List<DataTable> dt = (List<DataTable>)Srv.bcf.Remove("zdMgr", this.zmlm, "CLK","DYW11744760314").Data;
-            DataTable dtFMOS = dt[0];
+            DataTable dtYD = dt[0];
             DataRow dr = null;
-            if (dtFMOS.Rows.Count > 0)
+            if (dtYD.Rows.Count > 0)
             {
-                dr = dtFMOS.Rows[0];
+                dr = dtYD.Rows[0];
             }
 
             // "D" is passed to the billing form as its mode argument.
