@@ -80,130 +80,130 @@ namespace Ixvonix.Client.AppPages_HY
                 DataRow[] tyRow = dtZYPK.Select("hph='" + hph.Replace("'", "''") + "'");
                 if (tyRow.Length > 0)
                 {
-                    DataRow newRow = tyRow[0];
+                    DataRow ydRow = tyRow[0];
                     if (fzlm != null)
                     {
                         // Each field is compared before it is assigned because assigning a DataRow
                         // value marks the row Modified. Skipping equal values keeps an untouched
                         // row Unchanged so the check at 191 does not copy it.
-                        if (newRow["FZH"].ToString().Trim() != fzlm)
+                        if (ydRow["FZH"].ToString().Trim() != fzlm)
                         {
-                            newRow["FZH"] = fzlm;
+                            ydRow["FZH"] = fzlm;
                         }
                     }
-                    if (newRow["FZM"].ToString().Trim() != txtFZ.Text.Trim())
+                    if (ydRow["FZM"].ToString().Trim() != txtFZ.Text.Trim())
                     {
-                        newRow["FZM"] = txtFZ.Text.Trim();
+                        ydRow["FZM"] = txtFZ.Text.Trim();
                     }
-                    if (newRow["DZM"].ToString().Trim() != txtDZ.Text.Trim())
+                    if (ydRow["DZM"].ToString().Trim() != txtDZ.Text.Trim())
                     {
-                        newRow["DZM"] = txtDZ.Text.Trim();
+                        ydRow["DZM"] = txtDZ.Text.Trim();
                     }
                     if (dzlm != null)
                     {
-                        if (newRow["DZH"].ToString().Trim() != dzlm)
+                        if (ydRow["DZH"].ToString().Trim() != dzlm)
                         {
-                            newRow["DZH"] = dzlm;
+                            ydRow["DZH"] = dzlm;
                         }
                     }
-                    if (newRow["FRHZ"].ToString().Trim() != txtTMC.Text.Trim())
+                    if (ydRow["FRHZ"].ToString().Trim() != txtTMC.Text.Trim())
                     {
-                        newRow["FRHZ"] = txtTMC.Text.Trim();
+                        ydRow["FRHZ"] = txtTMC.Text.Trim();
                     }
-                    if (newRow["FRDZ"].ToString().Trim() != txtTZZ.Text.Trim())
+                    if (ydRow["FRDZ"].ToString().Trim() != txtTZZ.Text.Trim())
                     {
-                        newRow["FRDZ"] = txtTZZ.Text.Trim();
+                        ydRow["FRDZ"] = txtTZZ.Text.Trim();
                     }
-                    if (newRow["FRDH"].ToString().Trim() != mtxtTDH.Text.Trim())
+                    if (ydRow["FRDH"].ToString().Trim() != mtxtTDH.Text.Trim())
                     {
-                        newRow["FRDH"] = mtxtTDH.Text.Trim();
+                        ydRow["FRDH"] = mtxtTDH.Text.Trim();
                     }
-                    if (newRow["SRHZ"].ToString().Trim() != txtSHR.Text.Trim())
+                    if (ydRow["SRHZ"].ToString().Trim() != txtSHR.Text.Trim())
                     {
-                        newRow["SRHZ"] = txtSHR.Text.Trim();
+                        ydRow["SRHZ"] = txtSHR.Text.Trim();
                     }
-                    if (newRow["SRDZ"].ToString().Trim() != txtSZZ.Text.Trim())
+                    if (ydRow["SRDZ"].ToString().Trim() != txtSZZ.Text.Trim())
                     {
-                        newRow["SRDZ"] = txtSZZ.Text.Trim();
+                        ydRow["SRDZ"] = txtSZZ.Text.Trim();
                     }
-                    if (newRow["SRDH"].ToString().Trim() != mtxtSDH.Text.Trim())
+                    if (ydRow["SRDH"].ToString().Trim() != mtxtSDH.Text.Trim())
                     {
-                        newRow["SRDH"] = mtxtSDH.Text.Trim();
+                        ydRow["SRDH"] = mtxtSDH.Text.Trim();
                     }
                     //计算件数
                     int js =
                         dgvGrid.Rows[5].Cells[1].Value.ToString() != "" ? Convert.ToInt32(dgvGrid.Rows[5].Cells[1].Value.ToString()) : 0;
-                    if (newRow["HJJS"] != DBNull.Value)
+                    if (ydRow["HJJS"] != DBNull.Value)
                     {
-                        if (Convert.ToInt32(newRow["HJJS"]) != js)
+                        if (Convert.ToInt32(ydRow["HJJS"]) != js)
                         {
-                            newRow["HJJS"] = js;
+                            ydRow["HJJS"] = js;
                         }
                     }
                     else
                     {
-                        newRow["HJJS"] = js;
+                        ydRow["HJJS"] = js;
                     }
                     //计算保价金额
                     decimal bjje =
                         dgvGrid.Rows[5].Cells[3].Value.ToString() != "" ? Convert.ToDecimal(dgvGrid.Rows[5].Cells[3].Value.ToString()) : 0;
-                    if (newRow["BJJE"] != DBNull.Value)
+                    if (ydRow["BJJE"] != DBNull.Value)
                     {
-                        if (Convert.ToDecimal(newRow["BJJE"]) != bjje)
+                        if (Convert.ToDecimal(ydRow["BJJE"]) != bjje)
                         {
-                            newRow["BJJE"] = bjje;
+                            ydRow["BJJE"] = bjje;
                         }
                     }
                     else
                     {
-                        newRow["BJJE"] = bjje;
+                        ydRow["BJJE"] = bjje;
                     }
                     //计算合计重量
                     decimal hjzl =
                         dgvGrid.Rows[5].Cells[4].Value.ToString() != "" ? Convert.ToDecimal(dgvGrid.Rows[5].Cells[4].Value.ToString()) : 0;
-                    if (newRow["HJZL"] != DBNull.Value)
+                    if (ydRow["HJZL"] != DBNull.Value)
                     {
-                        if (Convert.ToDecimal(newRow["HJZL"]) != hjzl)
+                        if (Convert.ToDecimal(ydRow["HJZL"]) != hjzl)
                         {
-                            newRow["HJZL"] = hjzl;
+                            ydRow["HJZL"] = hjzl;
                         }
                     }
                     else
                     {
-                        newRow["HJZL"] = hjzl;
+                        ydRow["HJZL"] = hjzl;
                     }
                     // The box type and count are updated only for container waybills. An empty
                     // count is stored as 0.
                     if (cbxZCLX1.Text.Equals("集装箱"))
                     {
-                        if (newRow["XX"] != DBNull.Value)
+                        if (ydRow["XX"] != DBNull.Value)
                         {
-                            if (newRow["XX"].ToString().Trim() != cbxXX.Text)
+                            if (ydRow["XX"].ToString().Trim() != cbxXX.Text)
                             {
-                                newRow["XX"] = cbxXX.Text;
+                                ydRow["XX"] = cbxXX.Text;
                             }
                         }
                         else
                         {
-                            newRow["XX"] = cbxXX.Text;
+                            ydRow["XX"] = cbxXX.Text;
                         }
-                        if (newRow["XS"] != DBNull.Value)
+                        if (ydRow["XS"] != DBNull.Value)
                         {
-                            if (Convert.ToInt32(newRow["XS"]) != (txtXS.Text != null && !txtXS.Text.Equals("") ? Convert.ToInt32(txtXS.Text.Trim()) : 0))
+                            if (Convert.ToInt32(ydRow["XS"]) != (txtXS.Text != null && !txtXS.Text.Equals("") ? Convert.ToInt32(txtXS.Text.Trim()) : 0))
                             {
-                                newRow["XS"] = txtXS.Text != null && !txtXS.Text.Equals("") ? Convert.ToInt32(txtXS.Text.Trim()) : 0;
+                                ydRow["XS"] = txtXS.Text != null && !txtXS.Text.Equals("") ? Convert.ToInt32(txtXS.Text.Trim()) : 0;
                             }
                         }
                         else
                         {
-                            newRow["XS"] = txtXS.Text != null && !txtXS.Text.Equals("") ? Convert.ToInt32(txtXS.Text.Trim()) : 0;
+                            ydRow["XS"] = txtXS.Text != null && !txtXS.Text.Equals("") ? Convert.ToInt32(txtXS.Text.Trim()) : 0;
                         }
                     }
                     // ImportRow copies the row with its values and Modified state into the clone
                     // table. Rows that were not changed are never copied.
                     if (tyRow[0].RowState == DataRowState.Modified)
                     {
-                        dtZYPK_CLONE.ImportRow(newRow);
+                        dtZYPK_CLONE.ImportRow(ydRow);
                     }
                 }
 
@@ -351,20 +351,20 @@ namespace Ixvonix.Client.AppPages_HY
                     // cleared when no live line remains.
                     if (dltRc == 0)
                     {
-                        DataRow newRow = tyRow[0];
+                        DataRow ydRow = tyRow[0];
                         // Assigning null stores DBNull in the column.
-                        newRow["PM"] = null;
-                        newRow["PMDM"] = null;
+                        ydRow["PM"] = null;
+                        ydRow["PMDM"] = null;
                     }
                     else if (dltRc >= 0)
                     {
-                        DataRow newRow = tyRow[0];
+                        DataRow ydRow = tyRow[0];
                         for (int i = 0; i < dtPMZK.Rows.Count; i++)
                         {
                             if (dtPMZK.Rows[i].RowState != DataRowState.Deleted)
                             {
-                                newRow["PM"] = dtPMZK.Rows[i]["PM"];
-                                newRow["PMDM"] = dtPMZK.Rows[i]["PMDM"];
+                                ydRow["PM"] = dtPMZK.Rows[i]["PM"];
+                                ydRow["PMDM"] = dtPMZK.Rows[i]["PMDM"];
                                 break;
                             }
                         }
