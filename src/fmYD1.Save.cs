@@ -335,12 +335,12 @@ namespace Ixvonix.Client.AppPages_HY
                 }
 
                 //统计未删除的品名杂款行数
-                int dltRc = 0;
+                int liveRc = 0;
                 for (int j = 0; j < dtPMZK.Rows.Count; j++)
                 {
                     if (dtPMZK.Rows[j].RowState != DataRowState.Deleted)
                     {
-                        dltRc++;
+                        liveRc++;
                     }
                 }
 
@@ -349,14 +349,14 @@ namespace Ixvonix.Client.AppPages_HY
                 {
                     // The header's PM and PMDM mirror the first live goods line, and they are
                     // cleared when no live line remains.
-                    if (dltRc == 0)
+                    if (liveRc == 0)
                     {
                         DataRow ydRow = tyRow[0];
                         // Assigning null stores DBNull in the column.
                         ydRow["PM"] = null;
                         ydRow["PMDM"] = null;
                     }
-                    else if (dltRc >= 0)
+                    else if (liveRc >= 0)
                     {
                         DataRow ydRow = tyRow[0];
                         for (int i = 0; i < dtPMZK.Rows.Count; i++)
@@ -412,12 +412,12 @@ namespace Ixvonix.Client.AppPages_HY
                 }
                 else
                 {
-                    string ydh = cbxJHH.Text;
+                    string jhh = cbxJHH.Text;
                     // The new number is the plan number plus one more than the count of the
                     // plan's waybills (JHYH). For example, plan "A12" with 2 waybills gives "A123".
-                    DataRow[] trkh = dtZYPK.Select("JHYH='" + ydh.Replace("'", "''") + "'");
+                    DataRow[] trkh = dtZYPK.Select("JHYH='" + jhh.Replace("'", "''") + "'");
                     int trkc = trkh.Length;
-                    lbYSHM.Text = ydh + (trkc + 1);
+                    lbYSHM.Text = jhh + (trkc + 1);
                     newRow["HPH"] = lbYSHM.Text.Trim();
                 }
                 //线路
@@ -622,8 +622,8 @@ namespace Ixvonix.Client.AppPages_HY
                 // nudZS sets how many waybills are created from one form. Each pass asks the
                 // server for a fresh hpid and imports a copy of the same header row under that id;
                 // the copies after the first take the plan's next numbers (imported copies count).
-                int dtc = Convert.ToInt32(nudZS.Value.ToString());
-                for (int i = 0; i < dtc; i++)
+                int zs = Convert.ToInt32(nudZS.Value.ToString());
+                for (int i = 0; i < zs; i++)
                 {
                     Result zchqj = Srv.bcf.Get("njf", Srv.OnlineUser.StationCode, "");
                     hpid = zchqj.Text.Trim();
