@@ -699,8 +699,8 @@ namespace Ixvonix.Client.AppPages_HY
                 DataTable dt = new DataTable();
                 // The key is trimmed and upper-cased before the lookup. Column 1 of each result
                 // row is shown as the suggestion.
-                Result ager = Srv.bcf.Find("jfsfhr", Srv.OnlineUser.StationCode, txtTMC.Text.Trim().ToUpper());
-                dt = (DataTable)ager.Data;
+                Result rt = Srv.bcf.Find("jfsfhr", Srv.OnlineUser.StationCode, txtTMC.Text.Trim().ToUpper());
+                dt = (DataTable)rt.Data;
                 if (dt != null)
                 {
                     if (dt.Rows.Count > 0)
@@ -736,8 +736,8 @@ namespace Ixvonix.Client.AppPages_HY
                 DataTable dt = new DataTable();
                 // The consignee lookup uses the same query name as the shipper lookup, so both
                 // draw suggestions from one source.
-                Result ager = Srv.bcf.Find("jfsfhr", Srv.OnlineUser.StationCode, txtSHR.Text.Trim().ToUpper());
-                dt = (DataTable)ager.Data;
+                Result rt = Srv.bcf.Find("jfsfhr", Srv.OnlineUser.StationCode, txtSHR.Text.Trim().ToUpper());
+                dt = (DataTable)rt.Data;
                 if (dt != null)
                 {
                     if (dt.Rows.Count > 0)
