@@ -233,10 +233,10 @@ namespace Ixvonix.Client.AppPages_HY
 
         private void dgvGrid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            // y holds the column and x the row. The list-box handlers write the chosen suggestion
-            // back through dgvGrid[y, x], so these must be recorded before the edit ends.
-            y = this.dgvGrid.CurrentCell.ColumnIndex;
-            x = this.dgvGrid.CurrentCell.RowIndex;
+            // colIndex holds the column and rowIndex the row. The list-box handlers write the chosen suggestion
+            // back through dgvGrid[colIndex, rowIndex], so these must be recorded before the edit ends.
+            colIndex = this.dgvGrid.CurrentCell.ColumnIndex;
+            rowIndex = this.dgvGrid.CurrentCell.RowIndex;
         }
 
         private void dgvGrid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
@@ -244,7 +244,7 @@ namespace Ixvonix.Client.AppPages_HY
             try
             {
                 //编辑单元格时
-                String sColumnName = dgvGrid[y, x].OwningColumn.HeaderText;
+                String sColumnName = dgvGrid[colIndex, rowIndex].OwningColumn.HeaderText;
                 //如果是货物名称列
                 if (sColumnName.Equals("货物名称"))
                 {
@@ -378,7 +378,7 @@ namespace Ixvonix.Client.AppPages_HY
             {
                 //单元格赋值
                 String s = lbxPM.SelectedItem.ToString();
-                dgvGrid[y, x].Value = s;
+                dgvGrid[colIndex, rowIndex].Value = s;
                 //隐藏下拉列表框
                 lbxPM.Items.Clear();
                 lbxPM.Visible = false;
@@ -405,7 +405,7 @@ namespace Ixvonix.Client.AppPages_HY
 
         private void lbxBZ_DoubleClick(object sender, EventArgs e)
         {
-            dgvGrid[y, x].Value = lbxBZ.SelectedItem.ToString();
+            dgvGrid[colIndex, rowIndex].Value = lbxBZ.SelectedItem.ToString();
             //清除下拉列表框
             lbxBZ.Visible = false;
             lbxBZ.Items.Clear();
@@ -416,7 +416,7 @@ namespace Ixvonix.Client.AppPages_HY
         {
             if (e.KeyData == Keys.Return)
             {
-                dgvGrid[y, x].Value = lbxBZ.SelectedItem.ToString();
+                dgvGrid[colIndex, rowIndex].Value = lbxBZ.SelectedItem.ToString();
                 lbxBZ.Items.Clear();
                 lbxBZ.Visible = false;
                 dgvGrid.Focus();

@@ -15,8 +15,8 @@ public partial class fmYD1 : Form
     #region 字段
     private string zmlm;
 
-    private int x;   //获取表格行索引
-    private int y;      //获取表格列索引
+    private int rowIndex;   //获取表格行索引
+    private int colIndex;      //获取表格列索引
 
     
     #endregion
@@ -373,17 +373,17 @@ public partial class fmYD1 : Form
     
     private void lbxBZ_SelectedIndexChanged(object sender, EventArgs e)
     {
-        // x and y hold the current grid row and column. The indexer takes the column first, hence
-        // [y, x].
+        // rowIndex and colIndex hold the current grid row and column. The indexer takes the column first, hence
+        // [colIndex, rowIndex].
         // Mono raises this once more after a double-click has cleared the list; nothing is selected then.
         if (lbxBZ.SelectedItem == null) return;
-        dgvGrid[y, x].Value = lbxBZ.SelectedItem.ToString();
+        dgvGrid[colIndex, rowIndex].Value = lbxBZ.SelectedItem.ToString();
     }
     
     private void lbxPM_SelectedIndexChanged(object sender, EventArgs e)
     {
         if (lbxPM.SelectedItem == null) return;
-        dgvGrid[y, x].Value = lbxPM.SelectedItem.ToString();
+        dgvGrid[colIndex, rowIndex].Value = lbxPM.SelectedItem.ToString();
     }
     
     /// <summary>
