@@ -12,7 +12,7 @@ namespace Ixvonix.Client.AppPages_HY
     public partial class fmYD1 : Form
     {
         private IContainer components = null;
-        private bool _opstate = true;
+        private bool foldEnabled = true;
 
         private DataTable dtFMOS = new DataTable();
         private DataTable dtPM = new DataTable();
