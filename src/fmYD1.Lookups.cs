@@ -57,7 +57,7 @@ public partial class fmYD1 : Form
       catch (Exception ex)
       {
           MessageBox.Show("请检查打印配置!");
-          MessageBox.Show(ex.Message.ToString());
+          MessageBox.Show(ex.Message);
       }
   }
 
@@ -87,7 +87,7 @@ public partial class fmYD1 : Form
         // v_bz (transfer marks) goes to the service as the argument array. The refresh then
         // redraws flights, rewrites and redisplays waybills, and resets the goods list, in that
         // order, because DispYD reads dtZYPK after WriteYD.
-        dtFMOS = (System.Data.DataTable)PresentationService.Srv.bcf.Get("Tjhqj", zmlm, "FMOS", (object[])v_bz).Data;
+        dtFMOS = (System.Data.DataTable)PresentationService.Srv.bcf.Get("Tjhqj", zmlm, "FMOS", v_bz).Data;
         DispFMOS(dtFMOS, "");
         WriteYD();
         DispYD(dtZYPK);

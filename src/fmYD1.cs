@@ -252,7 +252,7 @@ namespace Ixvonix.Client.AppPages_HY
                     DataGridViewSelectedRowCollection mydgr = this.dgvGrid.SelectedRows;
                     for (int j = 0; j < mydgr.Count; j++)
                     {
-                        int xh = Convert.ToInt32(mydgr[j].Index);
+                        int xh = mydgr[j].Index;
                         // Grid rows are matched to dtPMZK rows by position. Grid rows past the end
                         // of the table only have their cells cleared.
                         if (xh < dtPMZK.Rows.Count)
@@ -291,7 +291,7 @@ namespace Ixvonix.Client.AppPages_HY
                     DataGridViewSelectedRowCollection mydgr = this.dgvGrid.SelectedRows;
                     for (int j = 0; j < mydgr.Count; j++)
                     {
-                        int xh = Convert.ToInt32(mydgr[j].Index);
+                        int xh = mydgr[j].Index;
                         if (xh < dtPMZK.Rows.Count)
                         {
                             dtPMZK.Rows[xh].Delete();
