@@ -133,7 +133,6 @@ namespace Ixvonix.Client.AppPages_HY
             // Cargo type is locked while an existing waybill is shown. The new-number path unlocks
             // it again.
             cbxZCLX1.Enabled = false;
-            String v_pid = "hy_zypk";
             DataRow[] drs = dtZYPK.Select("hph='" + ydh.Replace("'", "''") + "'");
             String hpidS = "";
             if (drs != null)

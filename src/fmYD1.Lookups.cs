@@ -367,8 +367,7 @@ public partial class fmYD1 : Form
         {
             drAdd = dt.Rows[0];
         }
-        HY_JXPJ fmPj3 = new HY_JXPJ(drAdd,"D");
-        fmPj3.Show();
+        new HY_JXPJ(drAdd,"D").Show();
     }
     
     private void lbxBZ_SelectedIndexChanged(object sender, EventArgs e)

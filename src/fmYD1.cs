@@ -116,8 +116,7 @@ namespace Ixvonix.Client.AppPages_HY
         {
             try
             {
-                int a = Convert.ToInt32(str);
-                return a;
+                return Convert.ToInt32(str);
             }
             catch
             {
@@ -458,8 +457,7 @@ namespace Ixvonix.Client.AppPages_HY
         }
         private string CheckYD()
         {
-            string sRet = "";
-            return sRet;
+            return "";
         }
     }
 }
