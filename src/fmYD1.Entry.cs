@@ -1,9 +1,6 @@
 using System;
 using System.Data;
-using System.Drawing;
-using System.Drawing.Printing;
 using System.Windows.Forms;
-using System.Collections.Generic;
 using Ixvonix.Common;
 using Ixvonix.Client.PresentationService;
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
-using Ixvonix;
 using Ixvonix.Common;
 
 
