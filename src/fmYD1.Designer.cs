@@ -61,7 +61,7 @@ namespace Ixvonix.Client.AppPages_HY {
         
         private System.Windows.Forms.Panel panel1;
         
-        private System.Windows.Forms.TextBox lbYSHM;
+        private System.Windows.Forms.TextBox txtYSHM;
         
         private System.Windows.Forms.Timer timerRF;
         
@@ -274,7 +274,7 @@ namespace Ixvonix.Client.AppPages_HY {
             this.lbHWHZ = new System.Windows.Forms.Label();
             this.panel3 = new System.Windows.Forms.Panel();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.lbYSHM = new System.Windows.Forms.TextBox();
+            this.txtYSHM = new System.Windows.Forms.TextBox();
             this.timerRF = new System.Windows.Forms.Timer(this.components);
             this.txtTJSL = new System.Windows.Forms.TextBox();
             this.txtCJSL = new System.Windows.Forms.TextBox();
@@ -381,7 +381,7 @@ namespace Ixvonix.Client.AppPages_HY {
             this.splitContainer1.Panel1.Controls.Add(this.txtCJSL);
             this.splitContainer1.Panel1.Controls.Add(this.dgvGrid);
             this.splitContainer1.Panel1.Controls.Add(this.tlpBody);
-            this.splitContainer1.Panel1.Controls.Add(this.lbYSHM);
+            this.splitContainer1.Panel1.Controls.Add(this.txtYSHM);
             this.splitContainer1.Panel1.Controls.Add(this.cbxJHH);
             this.splitContainer1.Panel1.Controls.Add(this.cbxZCLX1);
             this.splitContainer1.Panel1.Controls.Add(this.nudZS);
@@ -587,13 +587,13 @@ namespace Ixvonix.Client.AppPages_HY {
             this.label24.Name = "label24";
             this.label24.Text = "运单";
             // 
-            // lbYSHM
+            // txtYSHM
             // 
-            this.lbYSHM.Location = new System.Drawing.Point(75, 8);
-            this.lbYSHM.Name = "lbYSHM";
-            this.lbYSHM.Size = new System.Drawing.Size(110, 21);
-            this.lbYSHM.TabIndex = 1;
-            this.lbYSHM.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lbYSHM_KeyDown);
+            this.txtYSHM.Location = new System.Drawing.Point(75, 8);
+            this.txtYSHM.Name = "txtYSHM";
+            this.txtYSHM.Size = new System.Drawing.Size(110, 21);
+            this.txtYSHM.TabIndex = 1;
+            this.txtYSHM.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtYSHM_KeyDown);
             // 
             // cbxJHH
             // 

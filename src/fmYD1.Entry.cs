@@ -136,7 +136,7 @@ namespace Ixvonix.Client.AppPages_HY
             {
                 if (drs.Length > 0)
                 {
-                    lbYSHM.Text = drs[0]["HPH"].ToString();
+                    txtYSHM.Text = drs[0]["HPH"].ToString();
                     hpidS = (drs[0]["HPID"]).ToString();
                     cbxJHH.Text = drs[0]["JHYH"].ToString();
                     txtFZ.Text = drs[0]["FZM"].ToString();
@@ -662,19 +662,19 @@ namespace Ixvonix.Client.AppPages_HY
             }
         }
 
-        private void lbYSHM_KeyDown(object sender, KeyEventArgs e)
+        private void txtYSHM_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyData == Keys.Return)
             {
                 // The number is trimmed and upper-cased before the lookup, so case and surrounding
                 // spaces do not matter.
-                lbYSHM.Text = lbYSHM.Text.Trim().ToUpper();
-                String tmp_hph = lbYSHM.Text;
+                txtYSHM.Text = txtYSHM.Text.Trim().ToUpper();
+                String tmp_hph = txtYSHM.Text;
                 DataRow[] drs = dtZYPK.Select("hph='" + tmp_hph.Replace("'", "''") + "'");
                 // No match means a new waybill, so the cargo type is unlocked for entry.
                 if (drs.Length == 0)
                 {
-                    lbYSHM.Text = tmp_hph;
+                    txtYSHM.Text = tmp_hph;
                     cbxZCLX1.Enabled = true; 
                     MessageBox.Show("数据库没存在该运输号，现在可以输入新的运单信息!", "提示", MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);

@@ -91,7 +91,7 @@ public partial class fmYD1 : Form
         WriteYD();
         DispYD(dtZYPK);
         WritePMZK("");
-        lbYSHM.Focus();
+        txtYSHM.Focus();
     }
 
     /// <summary>

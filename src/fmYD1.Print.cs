@@ -67,9 +67,9 @@ namespace Ixvonix.Client.AppPages_HY
             string strHAO = ((txtHAO.Text != null) &&(!txtHAO.Text.Equals("")))? txtHAO.Text.Trim() : "        ";
             e.Graphics.DrawString("货票第" + strHAO + "号", new Font("Arial", 10, FontStyle.Regular), p.Brush, new PointF(x + 780, y + 130));
 
-            // lbYSHM is trimmed. cbxJHH and dtpZCRQ are printed as displayed.
-            string txtYSHM = "运输号码：" + lbYSHM.Text.Trim();
-             e.Graphics.DrawString(txtYSHM, new Font("Arial", 10, FontStyle.Regular), p.Brush, new PointF(x, y + 170));
+            // txtYSHM is trimmed. cbxJHH and dtpZCRQ are printed as displayed.
+            string strYSHM = "运输号码：" + txtYSHM.Text.Trim();
+             e.Graphics.DrawString(strYSHM, new Font("Arial", 10, FontStyle.Regular), p.Brush, new PointF(x, y + 170));
 
               //计划号 
             string txtJHH= "计划号码："+ cbxJHH.Text;

@@ -13,10 +13,10 @@ namespace Ixvonix.Client.AppPages_HY
         {
             // If a waybill with the shown transport number is already loaded, the form takes the
             // modify path. Otherwise it builds new waybills from the form.
-            DataRow[] ydpks = dtZYPK.Select("hph = '" + lbYSHM.Text.Replace("'", "''") + "'");
+            DataRow[] ydpks = dtZYPK.Select("hph = '" + txtYSHM.Text.Replace("'", "''") + "'");
             if (ydpks.Length > 0)
             {
-                if (lbYSHM.Text != null && !lbYSHM.Text.Equals(""))
+                if (txtYSHM.Text != null && !txtYSHM.Text.Equals(""))
                 {
                     // Answering No cancels the change and returns focus to the departure station
                     // box.
@@ -29,12 +29,12 @@ namespace Ixvonix.Client.AppPages_HY
                     }
                     // The lookup is repeated with the number trimmed and upper-cased. A failed
                     // match returns focus to the number box.
-                    DataRow[] rows = dtZYPK.Select("hph='" + lbYSHM.Text.Trim().ToUpper().Replace("'", "''") + "'");
+                    DataRow[] rows = dtZYPK.Select("hph='" + txtYSHM.Text.Trim().ToUpper().Replace("'", "''") + "'");
                     if (rows.Length == 0)
                     {
                         MessageBox.Show("数据库不存在该运输号,请重新输入运输号码!", "提示",
                  MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        lbYSHM.Focus();
+                        txtYSHM.Focus();
                         return;
                     }
                 }
@@ -74,7 +74,7 @@ namespace Ixvonix.Client.AppPages_HY
                 dgvGrid.Rows[5].Cells[4].Value = zlHj;
                 dgvGrid.Update();
 
-                string hph = lbYSHM.Text;
+                string hph = txtYSHM.Text;
                 // The header row edited here is the one whose hph is the shown transport number, and
                 // only that row receives the field edits below.
                 DataRow[] tyRow = dtZYPK.Select("hph='" + hph.Replace("'", "''") + "'");
@@ -316,7 +316,7 @@ namespace Ixvonix.Client.AppPages_HY
                                 newRow["XH"] = (Convert.ToInt32(mdrow[0]["XH"]) + 1).ToString();
                             }
                         }
-                        hph = lbYSHM.Text.Trim();
+                        hph = txtYSHM.Text.Trim();
                         newRow["HPH"] = hph;
                         newRow["HTDM"] = "80";
                         string pm = dgvGrid.Rows[i].Cells[0].Value != null ? dgvGrid.Rows[i].Cells[0].Value.ToString() : "";
@@ -404,7 +404,7 @@ namespace Ixvonix.Client.AppPages_HY
                 hpid = "0000";
                 newRow["HPID"] = hpid;
                 //运单号码赋值
-                if (lbYSHM.Text.Equals("") || lbYSHM.Text == null)
+                if (txtYSHM.Text.Equals("") || txtYSHM.Text == null)
                 {
                     MessageBox.Show("运输号码不能为空,请重新选择!", "提示",
                       MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -417,8 +417,8 @@ namespace Ixvonix.Client.AppPages_HY
                     // plan's waybills (JHYH). For example, plan "A12" with 2 waybills gives "A123".
                     DataRow[] trkh = dtZYPK.Select("JHYH='" + jhh.Replace("'", "''") + "'");
                     int trkc = trkh.Length;
-                    lbYSHM.Text = jhh + (trkc + 1);
-                    newRow["HPH"] = lbYSHM.Text.Trim();
+                    txtYSHM.Text = jhh + (trkc + 1);
+                    newRow["HPH"] = txtYSHM.Text.Trim();
                 }
                 //线路
                 newRow["DFB"] = "F";
@@ -588,7 +588,7 @@ namespace Ixvonix.Client.AppPages_HY
                         pmRow["HPID"] = hpid;
                         pmRow["PK"] = hpid + (i + 1);
                         pmRow["XH"] = (i + 1).ToString();
-                        hph = lbYSHM.Text.Trim();
+                        hph = txtYSHM.Text.Trim();
                         pmRow["HPH"] = hph;
                         pmRow["HTDM"] = "80";
                         string pm = dgvGrid.Rows[i].Cells[0].Value != null ? dgvGrid.Rows[i].Cells[0].Value.ToString() : "";
@@ -680,7 +680,7 @@ namespace Ixvonix.Client.AppPages_HY
                     dtZYPK.AcceptChanges();
                     // The shown waybill is the first one saved: a modify that follows works on its
                     // id and its goods lines, not on the lines loaded before.
-                    hpid = dtZYPK.Select("hph='" + lbYSHM.Text.Trim().Replace("'", "''") + "'")[0]["HPID"].ToString();
+                    hpid = dtZYPK.Select("hph='" + txtYSHM.Text.Trim().Replace("'", "''") + "'")[0]["HPID"].ToString();
                     WritePMZK(hpid);
                 }
             }

@@ -128,7 +128,7 @@ namespace Ixvonix.Client.AppPages_HY
                 cbxJHH.Text = null;
                 txtFZ.Text = null;
                 txtDZ.Text = null;
-                lbYSHM.Text = null;
+                txtYSHM.Text = null;
                 lbSS.Text = "";
                 txtTMC.Text = null;
                 txtTZZ.Text = null;
@@ -173,7 +173,7 @@ namespace Ixvonix.Client.AppPages_HY
                     DataRow[] drlcph = dtZYPK.Select("JHYH='" + jhh.Replace("'", "''") + "'");
                     int cl = drlcph.Length;
                     cbxJHH.Text = jhh;
-                    lbYSHM.Text = jhh + (cl + 1).ToString();
+                    txtYSHM.Text = jhh + (cl + 1).ToString();
                     #endregion
                     txtFZ.Text = drs[0]["FZHZZM"].ToString();
                     fzh = drs[0]["fz"].ToString();

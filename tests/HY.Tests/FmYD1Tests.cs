@@ -61,8 +61,8 @@ namespace HY.Tests
 
         private static List<string> Enter(fmYD1 f, string ydh, params DialogResult[] answers)
         {
-            F<TextBox>(f, "lbYSHM").Text = ydh;
-            return Ui.Boxes(() => Ui.Key(f, "lbYSHM_KeyDown", Keys.Return), answers);
+            F<TextBox>(f, "txtYSHM").Text = ydh;
+            return Ui.Boxes(() => Ui.Key(f, "txtYSHM_KeyDown", Keys.Return), answers);
         }
 
         private static List<string> PickPlan(fmYD1 f, int row)
@@ -104,7 +104,7 @@ namespace HY.Tests
             {
                 Assert.Empty(PickPlan(f, 0));
                 Assert.Equal("J2612000001", F<ComboBox>(f, "cbxJHH").Text);
-                Assert.Equal("J26120000011", F<TextBox>(f, "lbYSHM").Text);
+                Assert.Equal("J26120000011", F<TextBox>(f, "txtYSHM").Text);
                 Assert.Equal(new[] { "北京", "上海", "上海市", "甲公司", "乙公司", "煤" }, new[] { F<TextBox>(f, "txtFZ").Text,
                     F<TextBox>(f, "txtDZ").Text, F<Label>(f, "lbSS").Text, F<TextBox>(f, "txtTMC").Text, F<TextBox>(f, "txtSHR").Text, (string)Grid(f)[0, 0].Value });
                 Assert.Equal(3, F<NumericUpDown>(f, "nudZS").Maximum);
@@ -164,7 +164,7 @@ namespace HY.Tests
             using (var f = Open())
             {
                 PickPlan(f, 0);
-                Assert.Equal("J26120000011", F<TextBox>(f, "lbYSHM").Text);
+                Assert.Equal("J26120000011", F<TextBox>(f, "txtYSHM").Text);
                 Assert.Equal(new[] { "消息: 保存数据成功" }, F8(f));
                 Assert.Equal("J26120000011", db.Scalar("select HPH from HY_ZYPK where HPID='101'"));
             }
@@ -338,7 +338,7 @@ namespace HY.Tests
             {
                 PickPlan(f, 0);
                 Assert.Equal(new[] { "提示: 是否要增加一个空白的运单？" }, Ui.Boxes(() => Ui.Key(f, "fmYD_KeyDown", Keys.F4), Yes));
-                Assert.Equal("", F<TextBox>(f, "txtFZ").Text + F<TextBox>(f, "lbYSHM").Text + Grid(f)[0, 0].Value);
+                Assert.Equal("", F<TextBox>(f, "txtFZ").Text + F<TextBox>(f, "txtYSHM").Text + Grid(f)[0, 0].Value);
 
                 db.Exec("insert into HY_FMOS (PK, ZMLM, QSRQ, PZYCFH, PZCS) values ('P3', 'ZD01', '20261220', 'J2612000003', 2)");
                 db.Exec("insert into HY_ZYPK (HPID, HPH, ZMLM, DFB, PDB, HTDM, QJRQ) values ('60', 'J26120000031', 'ZD01', 'F', 'Y', '80', '2026-12-20')");
@@ -499,9 +499,9 @@ namespace HY.Tests
             var db = Seed();
             using (var f = Open())
             {
-                F<TextBox>(f, "lbYSHM").Text = "";
+                F<TextBox>(f, "txtYSHM").Text = "";
                 Assert.Equal(new[] { "提示: 运输号码不能为空,请重新选择!" }, F8(f));
-                F<TextBox>(f, "lbYSHM").Text = "X";
+                F<TextBox>(f, "txtYSHM").Text = "X";
                 foreach (var step in new[] { "txtFZ:: 发站名不为能空!", "txtDZ:: 到站名不为能空!", "txtTMC:: 托运人名称不能为空!", "txtSHR:: 收货人名称不能为空!" }.Select(t => t.Split(':')))
                 {
                     Assert.Equal(new[] { ":" + step[2] }, F8(f));
