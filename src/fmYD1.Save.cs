@@ -85,7 +85,7 @@ namespace Ixvonix.Client.AppPages_HY
                     {
                         // Each field is compared before it is assigned because assigning a DataRow
                         // value marks the row Modified. Skipping equal values keeps an untouched
-                        // row Unchanged so the check at 191 does not copy it.
+                        // row Unchanged so the check below does not copy it.
                         if (ydRow["FZH"].ToString().Trim() != fzlm)
                         {
                             ydRow["FZH"] = fzlm;
