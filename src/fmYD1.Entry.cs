@@ -229,10 +229,10 @@ namespace Ixvonix.Client.AppPages_HY
 
         private void dgvGrid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            // colIndex holds the column and rowIndex the row. The list-box handlers write the chosen suggestion
-            // back through dgvGrid[colIndex, rowIndex], so these must be recorded before the edit ends.
-            colIndex = this.dgvGrid.CurrentCell.ColumnIndex;
-            rowIndex = this.dgvGrid.CurrentCell.RowIndex;
+            // editCol holds the column and editRow the row. The list-box handlers write the chosen suggestion
+            // back through dgvGrid[editCol, editRow], so these must be recorded before the edit ends.
+            editCol = this.dgvGrid.CurrentCell.ColumnIndex;
+            editRow = this.dgvGrid.CurrentCell.RowIndex;
         }
 
         private void dgvGrid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
@@ -240,7 +240,7 @@ namespace Ixvonix.Client.AppPages_HY
             try
             {
                 //编辑单元格时
-                String sColumnName = dgvGrid[colIndex, rowIndex].OwningColumn.HeaderText;
+                String sColumnName = dgvGrid[editCol, editRow].OwningColumn.HeaderText;
                 //如果是货物名称列
                 if (sColumnName.Equals("货物名称"))
                 {
@@ -374,7 +374,7 @@ namespace Ixvonix.Client.AppPages_HY
             {
                 //单元格赋值
                 String s = lbxPM.SelectedItem.ToString();
-                dgvGrid[colIndex, rowIndex].Value = s;
+                dgvGrid[editCol, editRow].Value = s;
                 //隐藏下拉列表框
                 lbxPM.Items.Clear();
                 lbxPM.Visible = false;
@@ -401,7 +401,7 @@ namespace Ixvonix.Client.AppPages_HY
 
         private void lbxBZ_DoubleClick(object sender, EventArgs e)
         {
-            dgvGrid[colIndex, rowIndex].Value = lbxBZ.SelectedItem.ToString();
+            dgvGrid[editCol, editRow].Value = lbxBZ.SelectedItem.ToString();
             //清除下拉列表框
             lbxBZ.Visible = false;
             lbxBZ.Items.Clear();
@@ -412,7 +412,7 @@ namespace Ixvonix.Client.AppPages_HY
         {
             if (e.KeyData == Keys.Return)
             {
-                dgvGrid[colIndex, rowIndex].Value = lbxBZ.SelectedItem.ToString();
+                dgvGrid[editCol, editRow].Value = lbxBZ.SelectedItem.ToString();
                 lbxBZ.Items.Clear();
                 lbxBZ.Visible = false;
                 dgvGrid.Focus();

@@ -14,8 +14,8 @@ public partial class fmYD1 : Form
     #region 字段
     private string zmlm;
 
-    private int rowIndex;   //获取表格行索引
-    private int colIndex;      //获取表格列索引
+    private int editRow;   //获取表格行索引
+    private int editCol;      //获取表格列索引
 
     
     #endregion
@@ -371,17 +371,17 @@ public partial class fmYD1 : Form
     
     private void lbxBZ_SelectedIndexChanged(object sender, EventArgs e)
     {
-        // rowIndex and colIndex hold the current grid row and column. The indexer takes the column first, hence
-        // [colIndex, rowIndex].
+        // editRow and editCol hold the current grid row and column. The indexer takes the column first, hence
+        // [editCol, editRow].
         // Mono raises this once more after a double-click has cleared the list; nothing is selected then.
         if (lbxBZ.SelectedItem == null) return;
-        dgvGrid[colIndex, rowIndex].Value = lbxBZ.SelectedItem.ToString();
+        dgvGrid[editCol, editRow].Value = lbxBZ.SelectedItem.ToString();
     }
     
     private void lbxPM_SelectedIndexChanged(object sender, EventArgs e)
     {
         if (lbxPM.SelectedItem == null) return;
-        dgvGrid[colIndex, rowIndex].Value = lbxPM.SelectedItem.ToString();
+        dgvGrid[editCol, editRow].Value = lbxPM.SelectedItem.ToString();
     }
     
     /// <summary>
