@@ -45,14 +45,14 @@ namespace Ixvonix.Client.AppPages_HY {
         private DataGridViewTextBoxColumn frhz;
         private DataGridViewTextBoxColumn sfpbh;
         private DataGridViewTextBoxColumn hw;
-        private DataGridViewTextBoxColumn xcgwmc;
-        private DataGridViewTextBoxColumn xcbc;
-        private DataGridViewTextBoxColumn xczyr;
-        private DataGridViewTextBoxColumn jfrq;
+        private DataGridViewTextBoxColumn brgwmc;
+        private DataGridViewTextBoxColumn brbc;
+        private DataGridViewTextBoxColumn brzyr;
+        private DataGridViewTextBoxColumn zwrq;
         private DataGridViewTextBoxColumn srhz;
-        private DataGridViewTextBoxColumn jfgwmc;
-        private DataGridViewTextBoxColumn jfbc;
-        private DataGridViewTextBoxColumn jfzyr;
+        private DataGridViewTextBoxColumn zcgwmc;
+        private DataGridViewTextBoxColumn zcbc;
+        private DataGridViewTextBoxColumn zczyr;
         private DataGridViewTextBoxColumn fzm;
         private DataView dv;
         private Result rs;
@@ -108,14 +108,14 @@ namespace Ixvonix.Client.AppPages_HY {
             this.frhz = new DataGridViewTextBoxColumn();
             this.sfpbh = new DataGridViewTextBoxColumn();
             this.hw = new DataGridViewTextBoxColumn();
-            this.xcgwmc = new DataGridViewTextBoxColumn();
-            this.xcbc = new DataGridViewTextBoxColumn();
-            this.xczyr = new DataGridViewTextBoxColumn();
-            this.jfrq = new DataGridViewTextBoxColumn();
+            this.brgwmc = new DataGridViewTextBoxColumn();
+            this.brbc = new DataGridViewTextBoxColumn();
+            this.brzyr = new DataGridViewTextBoxColumn();
+            this.zwrq = new DataGridViewTextBoxColumn();
             this.srhz = new DataGridViewTextBoxColumn();
-            this.jfgwmc = new DataGridViewTextBoxColumn();
-            this.jfbc = new DataGridViewTextBoxColumn();
-            this.jfzyr = new DataGridViewTextBoxColumn();
+            this.zcgwmc = new DataGridViewTextBoxColumn();
+            this.zcbc = new DataGridViewTextBoxColumn();
+            this.zczyr = new DataGridViewTextBoxColumn();
             this.fzm = new DataGridViewTextBoxColumn();
             this.tableLayoutPanel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
@@ -165,14 +165,14 @@ namespace Ixvonix.Client.AppPages_HY {
             this.frhz,
             this.sfpbh,
             this.hw,
-            this.xcgwmc,
-            this.xcbc,
-            this.xczyr,
-            this.jfrq,
+            this.brgwmc,
+            this.brbc,
+            this.brzyr,
+            this.zwrq,
             this.srhz,
-            this.jfgwmc,
-            this.jfbc,
-            this.jfzyr,
+            this.zcgwmc,
+            this.zcbc,
+            this.zczyr,
             this.fzm});
             dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = SystemColors.Window;
@@ -519,36 +519,36 @@ namespace Ixvonix.Client.AppPages_HY {
             this.hw.ReadOnly = true;
             this.hw.Width = 80;
             // 
-            // xcgwmc
+            // brgwmc
             // 
-            this.xcgwmc.DataPropertyName = "brgwmc";
-            this.xcgwmc.HeaderText = "岗位";
-            this.xcgwmc.Name = "xcgwmc";
-            this.xcgwmc.ReadOnly = true;
+            this.brgwmc.DataPropertyName = "brgwmc";
+            this.brgwmc.HeaderText = "岗位";
+            this.brgwmc.Name = "brgwmc";
+            this.brgwmc.ReadOnly = true;
             // 
-            // xcbc
+            // brbc
             // 
-            this.xcbc.DataPropertyName = "brbc";
-            this.xcbc.HeaderText = "班次";
-            this.xcbc.Name = "xcbc";
-            this.xcbc.ReadOnly = true;
-            this.xcbc.Visible = false;
+            this.brbc.DataPropertyName = "brbc";
+            this.brbc.HeaderText = "班次";
+            this.brbc.Name = "brbc";
+            this.brbc.ReadOnly = true;
+            this.brbc.Visible = false;
             // 
-            // xczyr
+            // brzyr
             // 
-            this.xczyr.DataPropertyName = "brzyr";
-            this.xczyr.HeaderText = "装车作业人";
-            this.xczyr.Name = "xczyr";
-            this.xczyr.ReadOnly = true;
-            this.xczyr.Width = 60;
+            this.brzyr.DataPropertyName = "brzyr";
+            this.brzyr.HeaderText = "装车作业人";
+            this.brzyr.Name = "brzyr";
+            this.brzyr.ReadOnly = true;
+            this.brzyr.Width = 60;
             // 
-            // jfrq
+            // zwrq
             // 
-            this.jfrq.DataPropertyName = "ZWRQ";
-            this.jfrq.HeaderText = "装妥日期";
-            this.jfrq.Name = "jfrq";
-            this.jfrq.ReadOnly = true;
-            this.jfrq.Width = 90;
+            this.zwrq.DataPropertyName = "ZWRQ";
+            this.zwrq.HeaderText = "装妥日期";
+            this.zwrq.Name = "zwrq";
+            this.zwrq.ReadOnly = true;
+            this.zwrq.Width = 90;
             // 
             // srhz
             // 
@@ -558,28 +558,28 @@ namespace Ixvonix.Client.AppPages_HY {
             this.srhz.ReadOnly = true;
             this.srhz.Visible = false;
             // 
-            // jfgwmc
+            // zcgwmc
             // 
-            this.jfgwmc.DataPropertyName = "zcgwmc";
-            this.jfgwmc.HeaderText = "岗位";
-            this.jfgwmc.Name = "jfgwmc";
-            this.jfgwmc.ReadOnly = true;
+            this.zcgwmc.DataPropertyName = "zcgwmc";
+            this.zcgwmc.HeaderText = "岗位";
+            this.zcgwmc.Name = "zcgwmc";
+            this.zcgwmc.ReadOnly = true;
             // 
-            // jfbc
+            // zcbc
             // 
-            this.jfbc.DataPropertyName = "zcbc";
-            this.jfbc.HeaderText = "班次";
-            this.jfbc.Name = "jfbc";
-            this.jfbc.ReadOnly = true;
-            this.jfbc.Visible = false;
+            this.zcbc.DataPropertyName = "zcbc";
+            this.zcbc.HeaderText = "班次";
+            this.zcbc.Name = "zcbc";
+            this.zcbc.ReadOnly = true;
+            this.zcbc.Visible = false;
             // 
-            // jfzyr
+            // zczyr
             // 
-            this.jfzyr.DataPropertyName = "zczyr";
-            this.jfzyr.HeaderText = "交付作业人";
-            this.jfzyr.Name = "jfzyr";
-            this.jfzyr.ReadOnly = true;
-            this.jfzyr.Width = 60;
+            this.zczyr.DataPropertyName = "zczyr";
+            this.zczyr.HeaderText = "交付作业人";
+            this.zczyr.Name = "zczyr";
+            this.zczyr.ReadOnly = true;
+            this.zczyr.Width = 60;
             // 
             // fzm
             // 
