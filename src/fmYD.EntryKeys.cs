@@ -17,10 +17,10 @@ namespace Ixvonix.Client.AppPages_HY
                 // The typed text is replaced by the first list entry, so the lookup uses the
                 // list's code rather than the partial input.
                 txtDZ.Text = lbxDZM.SelectedItem.ToString();
-                    string 盘码 = txtDZ.Text.Trim();
+                    string dzm = txtDZ.Text.Trim();
                     Result res = Srv.bcf.Remove("JSLMgr",
                            Srv.OnlineUser.StationCode,
-                           盘码);
+                           dzm);
                     // lbSS only changes when the result carries non-empty data. Otherwise the
                     // previous status stays on screen.
                     if (res.Data != null)
